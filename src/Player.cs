@@ -383,7 +383,7 @@ public class Player : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (!Rozamin && _GameManager.VazBazi == GameManager.PlayingState.InGame)
+        if (!Rozamin && _GameManager.VazBazi == GameState.InGame)
         {
             // Metrazh grows by 0.2 per frame in the air during play and is zeroed on landing, so
             // it measures air time in frames, e.g. 30 airborne frames give 6.
@@ -469,7 +469,7 @@ public class Player : MonoBehaviour
         }
         // This overwrites the Reload-based Move set above, so during play Move is true even
         // mid-reload; the later checks therefore also test !Reload.
-        if (_GameManager.VazBazi == GameManager.PlayingState.InGame)
+        if (_GameManager.VazBazi == GameState.InGame)
         {
             Move = true;
         }
