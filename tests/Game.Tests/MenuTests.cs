@@ -49,6 +49,44 @@ public class MenuTests
         Assert.True(menu.BTN_Asli.activeSelf);
     }
 
+    [Theory]
+    [InlineData("start_story", "back_story", "grop_start")]
+    [InlineData("infinit_start", "back_infinit", "grop_infinit")]
+    [InlineData("Other_Game", "back_other", "grop_other")]
+    [InlineData("Developer", "HM_back", "grop_develop")]
+    [InlineData("Exit_Game", "back_exit", "grop_exit")]
+    [InlineData("Amozeshi", "back_Amozesh", "Amozesh")]
+    public void J1_each_menu_button_shows_its_panel_and_back_returns(string button, string back, string panel)
+    {
+        Menu_Manager menu = Menu();
+        GameObject shown = (GameObject)typeof(Menu_Manager).GetField(panel).GetValue(menu);
+        shown.SetActive(false);
+        Press(menu, button);
+        Host.Run(1.4f);
+        Assert.False(shown.activeSelf);
+        Host.Run(0.2f);
+        Assert.True(shown.activeSelf);
+        Assert.False(menu.BTN_Asli.activeSelf);
+        Press(menu, back);
+        Assert.False(shown.activeSelf);
+        Assert.True(menu.BTN_Asli.activeSelf);
+    }
+
+    [Fact]
+    public void J1_tutorial_pages_show_one_page_and_exit_and_links_go_to_the_platform()
+    {
+        Menu_Manager menu = Menu();
+        menu.Abzar();
+        Assert.Equal(new[] { false, false, true, false }, new[] { menu.Amz1, menu.Amz2, menu.Amz3, menu.Amz4 }.Select(p => p.activeSelf));
+        System.IO.StringWriter console = new System.IO.StringWriter();
+        System.Console.SetOut(console);
+        menu.OpenUrl("https://example.org/games");
+        menu.Exit_app();
+        System.Console.SetOut(new System.IO.StreamWriter(System.Console.OpenStandardOutput()) { AutoFlush = true });
+        Assert.Contains("https://example.org/games", console.ToString());
+        Assert.Contains("Quit", console.ToString());
+    }
+
     [Fact]
     public void J1_a_later_launch_keeps_the_chosen_outfit()
     {
