@@ -186,9 +186,7 @@ public class Ixravia : MonoBehaviour
     {
         if (other.name == "T")
         {
-            // The position is multiplied by this frame's deltaTime, so where the hero lands varies
-            // with frame rate.
-            Self.transform.position = new Vector3(xpose * Time.deltaTime, ypose * Time.deltaTime, Self.transform.position.z);
+            Self.transform.position = new Vector3(xpose, ypose, Self.transform.position.z);
         }
     }
     private void OnTriggerStay2D(Collider2D other)

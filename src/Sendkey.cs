@@ -91,14 +91,12 @@ public class Sendkey : MonoBehaviour
            _GameManager.GetState(GameState.InCutsean);
         this.Ixravia.Play("Touh");
         yield return new WaitForSeconds(2f);
-            // Deactivating this object here stops the coroutine, so the later InGame call never
-            // runs.
             _GetKey.Key2.SetActive(false);
-            this.gameObject.SetActive(false);
             faal.SetActive(true);
         girfaal.SetActive(false);
         yield return new WaitForSeconds(1.5f);
         _GameManager.GetState(GameState.InGame);
+        this.gameObject.SetActive(false);
 
         }
 
