@@ -59,10 +59,8 @@ public class Egg : MonoBehaviour
                     Instantiate(ef_creat, Loc.position, Quaternion.identity);
                     Instantiate(Parande_cov, Loc.position, Quaternion.identity);
                     yield return new WaitForSeconds(40);
+                    StartCoroutine("egg3");
                 }
-                // This restart sits outside the check, so case 1 keeps restarting with no wait
-                // once Normal reaches 5, unlike the other cases.
-                StartCoroutine("egg3");
                 break;
             case 2:
                 Normal += 1;

@@ -62,10 +62,8 @@ public class Enemy_Life : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Asib)
+        if (!Asib)
         {
-            // A new coroutine starts every frame while Asib is true, so several may be pending at
-            // once; each only sets Asib back to true.
             StartCoroutine("asibi");
         }
         // Exactly zero is handled apart from below zero: only here do pash and giyah spawn their

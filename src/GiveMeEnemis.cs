@@ -24,7 +24,7 @@ public class GiveMeEnemis : MonoBehaviour
                 Instantiate(Box_Bache, loc1.position, Quaternion.identity);
                 Instantiate(Box_Bache, loc2.position, Quaternion.identity);
             }
-            // Levels 2 and 3 spawn the same killer box; 4 and 5 spawn nothing.
+            // Levels 4 and 5 spawn nothing.
             if (Level == 2)
             {
                 Instantiate(Box_Killer, loc1.position, Quaternion.identity);
@@ -32,8 +32,8 @@ public class GiveMeEnemis : MonoBehaviour
             }
             if (Level == 3)
             {
-                Instantiate(Box_Killer, loc1.position, Quaternion.identity);
-                Instantiate(Box_Killer, loc2.position, Quaternion.identity);
+                Instantiate(Box_Naghel, loc1.position, Quaternion.identity);
+                Instantiate(Box_Naghel, loc2.position, Quaternion.identity);
             }
             if (Level == 4)
             {

@@ -73,10 +73,8 @@ public class Nano_hoosh : MonoBehaviour {
                 yield return new WaitForSeconds(2f);
                 Viros.Play("Par");
                 _Rigidbody.velocity = new Vector2(_Rigidbody.velocity.x, jumpforce);
-                // The animation is played before the 3 second wait, while the velocity change
-                // comes after it.
-                Viros.Play("Par");
                 yield return new WaitForSeconds(3f);
+                Viros.Play("Par");
                 _Rigidbody.velocity = new Vector2(jumpforce2, jumpforce);
                 yield return new WaitForSeconds(2f);
                 Viros.Play("Par");
