@@ -21,12 +21,10 @@ public class Bomb_Egg : MonoBehaviour
     void Start()
     {
         _Rigidbody = GetComponent<Rigidbody2D>();
-        // The coroutine reads shot_forcex and shot_forcey, which are set just after this; they are
-        // assigned before its first access because the coroutine runs synchronously only until its
-        // first yield.
-        StartCoroutine("St");
+        // The coroutine reads shot_forcex and shot_forcey before its first yield, so set them first.
         shot_forcex = -20;
         shot_forcey = -15;
+        StartCoroutine("St");
     }
 
     // Update is called once per frame

@@ -118,15 +118,13 @@ public class Door1 : MonoBehaviour
             Self.Play("Handel_open");
             yield return new WaitForSeconds(2);
             Door.Play("Door_open");
-            // In this path Hard_time selects easy_close and otherwise Hard_close, the opposite
-            // pairing to Doorit.
             if (Hard_time)
             {
-                StartCoroutine("easy_close");
+                StartCoroutine("Hard_close");
             }
             else if (!Hard_time)
             {
-                StartCoroutine("Hard_close");
+                StartCoroutine("easy_close");
             }
     }
 

@@ -31,11 +31,11 @@ public class Lole_abi : MonoBehaviour
                 red.SetActive(true);
                 tedad++;
                 Instantiate(fire, loc.position, Quaternion.identity);
-                // The fifth shot spawns two fire effects, the per-hit one and this one.
+                // The fifth shot spawns two fire effects, the per-hit one and fire2.
                 if (tedad == 5)
                 {
                     self.Play("loleha2");
-                    Instantiate(fire, loc.position, Quaternion.identity);
+                    Instantiate(fire2, loc.position, Quaternion.identity);
                     atash.SetActive(false);
                     ab.SetActive(true);
                     ok = true;
