@@ -28,8 +28,6 @@ public class NPC : MonoBehaviour
 		}
 		if(Level == 4)
 		{
-			// NPC4 is started by name, so if no coroutine called NPC4 exists, nothing runs for
-			// Level 4.
 			StartCoroutine("NPC4");
 		}
 		
@@ -104,6 +102,16 @@ public class NPC : MonoBehaviour
 
 
 		}
+	}
+	public IEnumerator NPC4()
+	{
+		Self.SetBool("stand",true);
+		yield return new WaitForSeconds(4.0f);
+		Self.SetBool("stand",false);
+		Self.SetBool("walk",true);
+		yield return new WaitForSeconds(4.0f);
+		Self.SetBool("walk",false);
+		StartCoroutine("NPC4");
 	}
 
 
