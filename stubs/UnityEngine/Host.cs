@@ -98,7 +98,7 @@ namespace UnityEngine
         /// <summary>Runs frames of the given length until the seconds have passed.</summary>
         public static void Run(float seconds, float step = 0.02f)
         {
-            for (int n = (int)Math.Ceiling(seconds / step - Epsilon); n > 0; n--)
+            for (int n = (int)Math.Ceiling(seconds / step - 1e-3); n > 0; n--)
             {
                 Frame(step);
             }
