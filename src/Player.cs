@@ -426,7 +426,7 @@ public class Player : MonoBehaviour
         else if (transform.localScale.x < 0)
         {
             taneForce = 16;
-            taneForce2 = -23;
+            taneForce2 = 23;
         }
         if (Asib)
         {
