@@ -48,7 +48,7 @@ public class Bullet_player : MonoBehaviour
 		{
 			Destroy(gameObject);
 		}
-		if(other.gameObject.tag == "Walli")
+		if(other.gameObject.tag == "Wall")
         {
             Instantiate(Atash,Makan.position, Quaternion.identity);
             // The short delay lets the Atash effect spawn before the bullet goes. Several matching
@@ -63,7 +63,7 @@ public class Bullet_player : MonoBehaviour
 
 	}
 	/// <summary>
-	/// Solid collisions use the tag "Wall". The trigger handler above uses "Walli".
+	/// Solid collisions use the tag "Wall", as the trigger handler above does.
 	/// </summary>
 	private void OnCollisionEnter2D(Collision2D other)
 	{
