@@ -241,18 +241,17 @@ public class Cavans_Cods : MonoBehaviour
     }
 
     /// <summary>
-    /// Toggles only between 0 and 1; any other stored value does nothing here, and Update then
-    /// shows neither state.
+    /// As in Sitings: 0 and 1 mean on and turn to 2 (off); 2 turns back to 1.
     /// </summary>
     public void Effect()
     {
-        if (PlayerPrefs.GetInt("Effect") == 1)
+        if (PlayerPrefs.GetInt("Effect") < 2)
         {
-            PlayerPrefs.SetInt("Effect", 0);
+            PlayerPrefs.SetInt("Effect", 2);
             Effect_On.SetActive(false);
             Effect_Off.SetActive(true);
         }
-        else if(PlayerPrefs.GetInt("Effect") == 0)
+        else if(PlayerPrefs.GetInt("Effect") == 2)
         {
             PlayerPrefs.SetInt("Effect", 1);
             Effect_Off.SetActive(false);
@@ -329,13 +328,13 @@ public class Cavans_Cods : MonoBehaviour
         }
         
         
-        if (PlayerPrefs.GetInt("Effect") == 1)
+        if (PlayerPrefs.GetInt("Effect") < 2)
         {
             Effect_On.SetActive(true);
             Effect_Off.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("Effect") == 0)
+        if (PlayerPrefs.GetInt("Effect") == 2)
         {
             Effect_Off.SetActive(true);
             Effect_On.SetActive(false);
