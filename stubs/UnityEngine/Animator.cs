@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: Animator keeps its parameters and the state last played; nothing
 // is animated.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -12,12 +13,14 @@ namespace UnityEngine
 
         public void Play(string stateName)
         {
-            state = new AnimatorStateInfo(stateName, StringToHash(stateName));
+            state = new AnimatorStateInfo(stateName);
         }
 
+        /// <summary>No state here is known by hash, so, as Unity does for an unknown hash, this
+        /// leaves the state as it is.</summary>
         public void Play(int stateNameHash)
         {
-            state = new AnimatorStateInfo(null, stateNameHash);
+            Console.Error.WriteLine($"Animator.Play: no state with hash {stateNameHash} on '{name}'.");
         }
 
         public void SetBool(string name, bool value) => bools[name] = value;
@@ -25,29 +28,17 @@ namespace UnityEngine
         public void SetInteger(string name, int value) => ints[name] = value;
         public int GetInteger(string name) => ints.TryGetValue(name, out int value) ? value : 0;
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => state;
-
-        public static int StringToHash(string name)
-        {
-            int hash = 17;
-            foreach (char c in name)
-            {
-                hash = hash * 31 + c;
-            }
-            return hash;
-        }
     }
 
     public struct AnimatorStateInfo
     {
         readonly string name;
 
-        internal AnimatorStateInfo(string name, int hash)
+        internal AnimatorStateInfo(string name)
         {
             this.name = name;
-            shortNameHash = hash;
         }
 
-        public int shortNameHash { get; }
         public bool IsName(string name) => name == this.name;
     }
 }
