@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class BossTests
@@ -9,6 +8,7 @@ public class BossTests
     {
         Host.Reset("Boss");
         Random.InitState(7);
+        Copies.All.Clear();
         return Host.Add<T>();
     }
 
@@ -42,14 +42,6 @@ public class BossTests
             Host.Frame();
             go.SetActive(false);
         }
-    }
-
-    // A prefab whose copies FindObjectOfType<T> finds.
-    static GameObject Mark<T>() where T : Component
-    {
-        GameObject prefab = Host.Prefab("shot");
-        prefab.AddComponent<T>();
-        return prefab;
     }
 
     static bool Playing(Animator a, string state) => a.GetCurrentAnimatorStateInfo(0).IsName(state);
@@ -208,8 +200,8 @@ public class BossTests
     {
         Monster_bos bos = Monster();
         bos.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
-        bos.bulet_chap = Mark<Text>();
-        bos.bulet_rast = Mark<Camera>();
+        bos.bulet_chap = Copies.Prefab("chap");
+        bos.bulet_rast = Copies.Prefab("rast");
         Host.Frame();
         Hit(bos, "Player");
         Hit(bos, "Player");
@@ -218,8 +210,8 @@ public class BossTests
         Assert.Equal(-1, bos.transform.localScale.x);
         Assert.Equal(10, bos.Speed_walk);
         Host.Run(10);
-        Assert.NotNull(Object.FindObjectOfType<Camera>());
-        Assert.Null(Object.FindObjectOfType<Text>());
+        Assert.NotEmpty(Copies.Of("rast"));
+        Assert.Empty(Copies.Of("chap"));
     }
 
     [Fact]
@@ -348,14 +340,14 @@ public class BossTests
     public void J23_fleeing_the_boss_throws_blasts_at_the_player()
     {
         Ugly_boss boss = Scene<Ugly_boss>();
-        boss.enfj = Mark<Camera>();
+        boss.enfj = Copies.Prefab("enfj");
         boss.Loc_player.position = new Vector3(7, 0, 0);
         Host.Frame();
         boss.farar = true;
         Host.Frame();
         Assert.True(boss.self.GetBool("run"));
         Host.Run(3.1f);
-        Assert.Equal(7, Object.FindObjectOfType<Camera>().transform.position.x);
+        Assert.Equal(7, Copies.Of("enfj")[0].transform.position.x);
         Host.Run(8);
         Assert.False(boss.farar || boss.self.GetBool("run"));
         Assert.Equal(1, boss.adding);

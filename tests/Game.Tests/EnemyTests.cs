@@ -5,28 +5,12 @@ using Xunit;
 
 public class EnemyTests
 {
-    class Seen : MonoBehaviour
-    {
-        internal static readonly List<GameObject> all = new List<GameObject>();
-
-        void Start() => all.Add(gameObject);
-    }
-
     static void Scene(int seed = 0)
     {
         Host.Reset("Level-3");
-        Seen.all.Clear();
+        Copies.All.Clear();
         Random.InitState(seed);
     }
-
-    static GameObject Prefab(string name)
-    {
-        GameObject prefab = Host.Prefab(name);
-        prefab.AddComponent<Seen>();
-        return prefab;
-    }
-
-    static List<GameObject> Spawned(string name) => Seen.all.Where(go => go.name == name + "(Clone)").ToList();
 
     static GameObject Thing(string tag, bool trigger, float x = 0, bool body = false)
     {
@@ -60,7 +44,7 @@ public class EnemyTests
         Enemy_Life enemy = Add<Enemy_Life>(body: true);
         enemy.gameObject.AddComponent<BoxCollider2D>();
         enemy.Life = life;
-        enemy.Die = Prefab("Die");
+        enemy.Die = Copies.Prefab("Die");
         return enemy;
     }
 
@@ -86,7 +70,7 @@ public class EnemyTests
         Thing("Tir_Lizer", false);
         Host.Run(0.1f);
         Assert.False(enemy);
-        Assert.NotEmpty(Spawned("Die"));
+        Assert.NotEmpty(Copies.Of("Die"));
         Assert.True(camera.Cam.GetCurrentAnimatorStateInfo(0).IsName("Tekan"));
         Assert.True(exit.Rooming.activeSelf);
     }
@@ -160,8 +144,8 @@ public class EnemyTests
         follower.Target = player.location_enemy;
         hoosh.Speed = gunner.Speed = balldar.Speed = fallow.Speed = follower.Speed = 0.5f;
         killer_shoter gun = Host.Add<killer_shoter>();
-        gun.bullet_1 = Prefab("right");
-        gun.bullet_2 = Prefab("left");
+        gun.bullet_1 = Copies.Prefab("right");
+        gun.bullet_2 = Copies.Prefab("left");
         Host.Run(1);
         foreach (Component chaser in new Component[] { hoosh, gunner, balldar, fallow, follower })
         {
@@ -169,8 +153,8 @@ public class EnemyTests
             Assert.InRange(chaser.transform.position.y, 7, 13);
         }
         Assert.True(hoosh.transform.localScale.x < 0);
-        Assert.Equal(12, Spawned("left").Count);
-        Assert.Empty(Spawned("right"));
+        Assert.Equal(12, Copies.Of("left").Count);
+        Assert.Empty(Copies.Of("right"));
     }
 
     [Fact]
@@ -232,7 +216,7 @@ public class EnemyTests
         Hoosh_Parande bird = Add<Hoosh_Parande>(body: true, trigger: true);
         Hoosh_Naghel naghel = Add<Hoosh_Naghel>(body: true, trigger: true);
         naghel.Speed = -15;
-        naghel.Gaz = Prefab("Gaz");
+        naghel.Gaz = Copies.Prefab("Gaz");
         Thing("Distroyer", true, -10);
         Thing("Player", false, 10);
         Host.Run(0.7f);
@@ -242,7 +226,7 @@ public class EnemyTests
         Assert.True(naghel.partic2.activeSelf && !naghel.partic1.activeSelf);
         Host.Run(1.3f);
         Assert.False(naghel);
-        Assert.Single(Spawned("Gaz"));
+        Assert.Single(Copies.Of("Gaz"));
         Assert.Equal(80, life.Life);
     }
 
@@ -274,21 +258,21 @@ public class EnemyTests
         Scene();
         Tolid_ghar cave = Host.Add<Tolid_ghar>();
         cave.Time = 2;
-        cave.Abr = Prefab("Abr");
-        Host.Add<Bomb_Andaz>().Bomb = Prefab("Bomb");
-        Host.Add<Kandoo>().effect = Prefab("Kandoo");
+        cave.Abr = Copies.Prefab("Abr");
+        Host.Add<Bomb_Andaz>().Bomb = Copies.Prefab("Bomb");
+        Host.Add<Kandoo>().effect = Copies.Prefab("Kandoo");
         Marcoo marcoo = Host.Add<Marcoo>();
-        marcoo.Miin = marcoo.Egg = Prefab("Miin");
+        marcoo.Miin = marcoo.Egg = Copies.Prefab("Miin");
         Egg egg = Host.Add<Egg>();
         egg.Level_egg = 1;
-        egg.Bache_cov = Prefab("Bache_cov");
+        egg.Bache_cov = Copies.Prefab("Bache_cov");
         Enemi_Box boxes = Host.Add<Enemi_Box>();
         boxes.Box3.SetActive(false);
         boxes.Hard_Box.SetActive(false);
         Host.Run(9.5f);
-        Assert.Equal(4, Spawned("Abr").Count);
-        Assert.Single(Spawned("Bache_cov"));
-        Assert.All(new[] { "Bomb", "Kandoo", "Miin" }, name => Assert.NotEmpty(Spawned(name)));
+        Assert.Equal(4, Copies.Of("Abr").Count);
+        Assert.Single(Copies.Of("Bache_cov"));
+        Assert.All(new[] { "Bomb", "Kandoo", "Miin" }, name => Assert.NotEmpty(Copies.Of(name)));
         Assert.True(boxes.Box3.activeSelf);
         Assert.False(boxes.Hard_Box.activeSelf);
     }
@@ -300,9 +284,9 @@ public class EnemyTests
         Egg egg = Host.Add<Egg>();
         egg.Level_egg = 3;
         egg.Normal = 3;
-        egg.Parande_cov = Prefab("Parande_cov");
+        egg.Parande_cov = Copies.Prefab("Parande_cov");
         Host.Run(60);
-        Assert.Single(Spawned("Parande_cov"));
+        Assert.Single(Copies.Of("Parande_cov"));
         Assert.Equal(5, egg.Normal);
     }
 
@@ -317,12 +301,12 @@ public class EnemyTests
         ambush.Level = level;
         foreach (string name in new[] { "Box_Bache", "Box_Killer", "Box_Naghel" })
         {
-            typeof(GiveMeEnemis).GetField(name).SetValue(ambush, Prefab(name));
+            typeof(GiveMeEnemis).GetField(name).SetValue(ambush, Copies.Prefab(name));
         }
         Thing("Player", false, body: true);
         Host.Run(0.1f);
-        Assert.Equal(2, Spawned(box).Count);
-        Assert.Equal(2, Seen.all.Count);
+        Assert.Equal(2, Copies.Of(box).Count);
+        Assert.Equal(2, Copies.All.Count);
         Assert.False(ambush);
     }
 
@@ -330,20 +314,20 @@ public class EnemyTests
     public void J19_enemy_bullets_fly_until_a_wall_removes_them()
     {
         Scene();
-        GameObject bullet = Prefab("Bullet");
+        GameObject bullet = Copies.Prefab("Bullet");
         bullet.AddComponent<Rigidbody2D>();
         bullet.AddComponent<BoxCollider2D>();
         Enemy_Bullet fly = bullet.AddComponent<Enemy_Bullet>();
         fly.Speed = -10;
         fly.Makan = bullet.transform;
-        fly.Atash = Prefab("Atash");
+        fly.Atash = Copies.Prefab("Atash");
         Host.Add<NPC_bullet>().Bullet = bullet;
         Thing("Wall", true, -5);
         Host.Run(1);
-        List<GameObject> shots = Spawned("Bullet");
+        List<GameObject> shots = Copies.Of("Bullet");
         Assert.InRange(shots.Count, 10, 12);
         Assert.All(shots.Where(shot => shot), shot => Assert.InRange(shot.transform.position.x, -5.6f, 0));
-        Assert.NotEmpty(Spawned("Atash"));
-        Assert.Equal(shots.Count(shot => !shot), Spawned("Atash").Count);
+        Assert.NotEmpty(Copies.Of("Atash"));
+        Assert.Equal(shots.Count(shot => !shot), Copies.Of("Atash").Count);
     }
 }

@@ -6,17 +6,11 @@ using Xunit;
 public class WorldTests
 {
     static GameManager Gm;
-    static readonly List<GameObject> Drops = new List<GameObject>();
-
-    class Dropped : MonoBehaviour
-    {
-        void Start() => Drops.Add(gameObject);
-    }
 
     static void Level()
     {
         Host.Reset("Level");
-        Drops.Clear();
+        Copies.All.Clear();
         Gm = Host.Add<GameManager>();
     }
 
@@ -33,13 +27,6 @@ public class WorldTests
     }
 
     static GameObject Tagged(string tag) => Body(new GameObject(tag) { tag = tag }, false);
-
-    static GameObject Drop(string name)
-    {
-        GameObject prefab = Host.Prefab(name);
-        prefab.AddComponent<Dropped>();
-        return prefab;
-    }
 
     static bool[] On(params GameObject[] objects) => objects.Select(o => o.activeSelf).ToArray();
 
@@ -289,18 +276,18 @@ public class WorldTests
         Tode_Armo box = Host.Add<Tode_Armo>();
         box.ok = box.tike = true;
         box.ghate.SetActive(false);
-        box.Atash = Drop("Atash");
-        box.Bomb = Drop("Bomb");
-        box.separ = Drop("separ");
-        box.Daroo = Drop("Daroo");
+        box.Atash = Copies.Prefab("Atash");
+        box.Bomb = Copies.Prefab("Bomb");
+        box.separ = Copies.Prefab("separ");
+        box.Daroo = Copies.Prefab("Daroo");
         Body(box.gameObject, true);
         Shoot(3);
         Host.Frame();
-        Assert.Empty(Drops);
+        Assert.Empty(Copies.All);
         Shoot(1);
         Host.Run(0.06f);
         Assert.True(box.ghate.activeSelf && !box);
-        string drops = string.Join(" ", Drops.Select(d => d.name.Replace("(Clone)", "")).OrderBy(n => n));
+        string drops = string.Join(" ", Copies.All.Select(d => d.name.Replace("(Clone)", "")).OrderBy(n => n));
         Assert.Contains(drops, new[] { "Atash Atash Bomb separ", "Atash Atash Daroo" });
     }
 
@@ -309,15 +296,15 @@ public class WorldTests
     {
         Level();
         jabe_dar wall = Host.Add<jabe_dar>();
-        wall.Box = Drop("Box");
+        wall.Box = Copies.Prefab("Box");
         wall.loc2.position = new Vector3(4, 1, 0);
         Body(wall.gameObject, true);
         Shoot(4);
         Assert.True(wall.self.GetCurrentAnimatorStateInfo(0).IsName("Jabe_dar"));
         Host.Run(10.9f);
-        Assert.Empty(Drops);
+        Assert.Empty(Copies.All);
         Host.Run(0.2f);
-        Assert.Equal(new Vector3(4, 1, 0), Assert.Single(Drops).transform.position);
+        Assert.Equal(new Vector3(4, 1, 0), Assert.Single(Copies.All).transform.position);
     }
 
     [Fact]
@@ -349,8 +336,8 @@ public class WorldTests
     {
         Level();
         Karkhane factory = Host.Add<Karkhane>();
-        factory.Box = Drop("Box");
-        factory.Fire = Drop("Fire");
+        factory.Box = Copies.Prefab("Box");
+        factory.Fire = Copies.Prefab("Fire");
         Factori_btm button = Host.Add<Factori_btm>();
         button.Amper = true;
         Host.Frame();
@@ -363,7 +350,7 @@ public class WorldTests
         Host.Run(44);
         button.tochFactori();
         Host.Run(1);
-        Assert.Equal(new[] { "Box(Clone)", "Fire(Clone)" }, Drops.Select(d => d.name));
+        Assert.Equal(new[] { "Box(Clone)", "Fire(Clone)" }, Copies.All.Select(d => d.name));
         Assert.Equal(new[] { false, true }, On(factory.Box_icon, factory.Fire_icon));
     }
 }
