@@ -22,12 +22,8 @@ namespace UnityEngine
         /// <summary>A fresh start: no objects, no saved settings, normal time, the named scene.</summary>
         public static void Reset(string sceneName = "")
         {
-            foreach (GameObject go in Objects.ToArray())
-            {
-                Kill(go);
-            }
+            ClearScene();
             doomed.Clear();
-            touching.Clear();
             PlayerPrefs.ints.Clear();
             Time.timeScale = 1;
             Time.deltaTime = 0;
@@ -147,11 +143,7 @@ namespace UnityEngine
             }
             if (SceneManager.pending != null)
             {
-                foreach (GameObject go in Objects.ToArray())
-                {
-                    Kill(go);
-                }
-                touching.Clear();
+                ClearScene();
                 SceneManager.active = SceneManager.pending;
                 SceneManager.pending = null;
             }
@@ -314,6 +306,15 @@ namespace UnityEngine
         static void Report(MonoBehaviour b, string method, Exception e)
         {
             Console.Error.WriteLine($"{b.GetType().Name}.{method}: {e.GetType().Name}: {e.Message}");
+        }
+
+        static void ClearScene()
+        {
+            foreach (GameObject go in Objects.ToArray())
+            {
+                Kill(go);
+            }
+            touching.Clear();
         }
 
         static void Kill(Object obj)
