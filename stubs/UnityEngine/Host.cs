@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: Host does the part of Unity's player. It holds the scene's
-// objects and runs its frames (Start, Update, bodies and contacts, coroutines, then destroys and a
+// objects and runs its frames (Start, bodies and contacts, Update, coroutines, then destroys and a
 // scene change), and, for the example and the tests, it builds objects as a loaded scene would.
 using System;
 using System.Collections.Generic;
@@ -111,10 +111,6 @@ namespace UnityEngine
                 b.started = true;
                 Call(b, "Start");
             }
-            foreach (MonoBehaviour b in live.Where(b => b.started && Runs(b)))
-            {
-                Call(b, "Update");
-            }
             foreach (GameObject go in Objects.Where(go => go.activeSelf).ToList())
             {
                 if (go.GetComponent<Rigidbody2D>() is Rigidbody2D body)
@@ -123,6 +119,10 @@ namespace UnityEngine
                 }
             }
             Contacts();
+            foreach (MonoBehaviour b in live.Where(b => b.started && Runs(b)))
+            {
+                Call(b, "Update");
+            }
             foreach (MonoBehaviour b in Behaviours())
             {
                 foreach (Routine r in b.routines.ToArray())

@@ -263,7 +263,6 @@ public class BossTests
         weak.golab = golab;
         Hit(weak, "Enfejar_Power", blasts);
         Hit(weak, "Tir", shots);
-        Host.Frame();
         Assert.Equal(life, ilu.Bos_life);
         Assert.Equal(state != null, weak.ilo.GetBool("fire"));
         Assert.True(state == null || Playing(weak.self, state));

@@ -235,8 +235,6 @@ public class PlayerTests
         bomb.gameObject.AddComponent<BoxCollider2D>();
         Zone("nano");
         Host.Frame();
-        Assert.True(bomb);
-        Host.Frame();
         Assert.False(bomb);
     }
 
@@ -315,6 +313,7 @@ public class PlayerTests
     {
         Hero();
         p.transform.localScale = new Vector3(facing, 1, 1);
+        Host.Frame();
         Hit(tag);
         Assert.Equal(push, Body.velocity.x);
     }

@@ -82,7 +82,7 @@ public class SettingsTests
     [Theory]
     [InlineData(1, 3, 3, "L_Dr")]
     [InlineData(4, 2, 4, "L_Mogavemat")]
-    public void J6_the_wardrobe_stops_the_player_then_dresses_its_outfit_and_never_lowers_Lebas_Dar(int owned, int chand, int after, string shown)
+    public void J6_the_wardrobe_plays_then_dresses_its_outfit_and_never_lowers_Lebas_Dar(int owned, int chand, int after, string shown)
     {
         Host.Reset("Level-3");
         PlayerPrefs.SetInt("Lebas", 1);
@@ -100,8 +100,7 @@ public class SettingsTests
         wardrobe.Chand = chand;
         wardrobe.lebas.SetActive(false);
         Host.Frame();
-        // Stopped as the contact frame ends; Player.Update sets Move back on the next frame in InGame.
-        Assert.True(!player.Move && wardrobe.self.GetCurrentAnimatorStateInfo(0).IsName("Lebas_bde"));
+        Assert.True(wardrobe.self.GetCurrentAnimatorStateInfo(0).IsName("Lebas_bde"));
         Host.Run(2.1f);
         Assert.Equal(1, PlayerPrefs.GetInt("Lebas"));
         Host.Run(0.2f);

@@ -70,16 +70,16 @@ public class WorldTests
         box.Skip = box.Remove = box.Nabod = true;
         box.Time = 9;
         Body(box.gameObject, true);
-        Tagged("Player");
+        box.Player = Tagged("Player");
         Host.Frame();
-        Assert.False(box.removing.activeSelf);
+        Assert.False(box.removing.activeSelf || box.Player.activeSelf);
         Tap(0);
         Host.Frame();
         Assert.Equal(GameState.InCutsean, Gm.VazBazi);
         Tap(0);
         Host.Frame();
         Assert.Equal(GameState.InGame, Gm.VazBazi);
-        Assert.True(box.removing.activeSelf && !box);
+        Assert.True(box.removing.activeSelf && box.Player.activeSelf && !box);
     }
 
     [Fact]
