@@ -58,6 +58,9 @@ public class Enemy_Life : MonoBehaviour
     {
         yield return new WaitForSeconds(0.5f);
         Asib = true;
+        // Update starts a copy each frame while Asib is false; the first to end stops the rest,
+        // so none of them cuts the next window short.
+        StopCoroutine("asibi");
     }
     // Update is called once per frame
     void Update()
@@ -80,6 +83,7 @@ public class Enemy_Life : MonoBehaviour
                 Instantiate(tikeha, Makan.position, Quaternion.identity);
             }
             _Gamemanager.enemy_dead+=1;
+            enabled = false;
             Instantiate(Die, Makan.position, Quaternion.identity);
             Destroy(this.gameObject, 0.01f);
             if (Big)
@@ -99,8 +103,9 @@ public class Enemy_Life : MonoBehaviour
         if(Life < 0)
         {
             _Gamemanager.enemy_dead += 1;
-            // Clamping to zero makes the exact-zero branch run on a later frame too, so a negative
-            // overshoot can count the kill twice before destruction.
+            // Disabling this script keeps either branch from counting the kill again before the
+            // delayed Destroy.
+            enabled = false;
             Life = 0;
             Instantiate(Die, Makan.position, Quaternion.identity);
             Destroy(this.gameObject, 0.1f);

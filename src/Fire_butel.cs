@@ -12,6 +12,7 @@ public class Fire_butel : MonoBehaviour
     public GameObject Enfejar, Dood, red, Bokhar;
     public Transform Makan;
     Camera_Manager _Camera;
+    bool Fuse;
     public int Teddad;
     void Start()
     {
@@ -22,16 +23,17 @@ public class Fire_butel : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // While the count equals Teddad, each frame starts another Zart, and the first one to
-        // finish destroys the barrel.
-        if (Add_shot == Teddad)
+        // Reaching Teddad lights one fuse; Zart destroys the barrel when it ends.
+        if (Add_shot == Teddad && !Fuse)
         {
+            Fuse = true;
             Bokhar.SetActive(true);
             StartCoroutine("Zart");
         }
-        // Going past the threshold skips the fuse and the camera shake.
+        // Going past the threshold skips the fuse and the camera shake, and blows up once.
         if(Add_shot > Teddad)
         {
+            enabled = false;
             Bokhar.SetActive(false);
             Instantiate(Enfejar, Makan.position, Quaternion.identity);
             Instantiate(Dood,Makan.position,Quaternion.identity);

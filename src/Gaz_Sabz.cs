@@ -43,7 +43,7 @@ public class Gaz_Sabz : MonoBehaviour
     {
         if (other.tag == "Player")
         {
-
+            Inter = !_canvans.Mask_Is_On;
         }
     }
     public IEnumerator Gaz()
@@ -67,9 +67,8 @@ public class Gaz_Sabz : MonoBehaviour
             Dead = 0;
         }
         if(Inter){
-            // This grows per frame, not per second. 35 is passed after about 351 frames, so the
-            // deadline depends on frame rate (around 5.9 s at 60 fps).
-            Timer += 0.1f;
+            // This grows 6 a second, so 35 is passed after about 5.9 s whatever the frame rate.
+            Timer += 6f * Time.deltaTime;
         }
         if(!Inter){
             Timer = 0;
@@ -78,8 +77,8 @@ public class Gaz_Sabz : MonoBehaviour
             Inter = false;
             _GameManager.GetState(GameState.GameOver);
         }
-        // The mask clears Inter every frame. Inter is set true only on entry, so damage does not
-        // resume until the player re-enters.
+        // The mask clears Inter every frame. Staying in the zone sets it while the mask is off, so
+        // damage resumes once it comes off.
         if (_canvans.Mask_Is_On)
         {
             Self.SetBool("gaz_on", false);

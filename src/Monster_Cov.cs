@@ -182,12 +182,13 @@ public class Monster_Cov : MonoBehaviour
         }
         else
         {
+            Add = 3;
             StartCoroutine("Hiter");
         }
     }
     /// <summary>
-    /// Hit reaction lasting 3 seconds. Add is reset to 2 only after Raftar restarts, so if Hit is
-    /// still true the next frame starts another Hiter.
+    /// Hit reaction lasting 3 seconds. Add is reset to 2 before Raftar restarts, and Raftar sets it
+    /// to 3 again when Hit is still true and it starts the next Hiter, so one reaction runs.
     /// </summary>
     public IEnumerator Hiter()
     {
@@ -195,8 +196,8 @@ public class Monster_Cov : MonoBehaviour
         Viros.SetBool("Hit", true);
         yield return new WaitForSeconds(3);
         Viros.SetBool("Hit", false);
-        StartCoroutine("Raftar");
         Add = 2;
+        StartCoroutine("Raftar");
     }
     // Update is called once per frame
     void Update()

@@ -53,7 +53,7 @@ public class EnemyTests
     {
         Scene();
         PlayerPrefs.SetInt("Hardnes", 1);
-        Host.Add<GameManager>();
+        GameManager gm = Host.Add<GameManager>();
         Camera_Manager camera = Host.Add<Camera_Manager>();
         Dead_manager exit = Host.Add<Dead_manager>();
         exit.spider = true;
@@ -68,8 +68,9 @@ public class EnemyTests
         Assert.Equal(40, enemy.Life);
         Assert.False(tir);
         Thing("Tir_Lizer", false);
-        Host.Run(0.1f);
+        Host.Run(0.12f);
         Assert.False(enemy);
+        Assert.Equal(1, gm.enemy_dead);
         Assert.NotEmpty(Copies.Of("Die"));
         Assert.True(camera.Cam.GetCurrentAnimatorStateInfo(0).IsName("Tekan"));
         Assert.True(exit.Rooming.activeSelf);
@@ -125,6 +126,10 @@ public class EnemyTests
         Assert.Equal(150, enemy.Life);
         Host.Run(0.2f);
         Thing("Enfejar_mini", true);
+        Host.Frame();
+        Assert.Equal(120, enemy.Life);
+        Host.Run(0.1f);
+        Thing("Enfejar", true);
         Host.Frame();
         Assert.Equal(120, enemy.Life);
     }
@@ -204,6 +209,23 @@ public class EnemyTests
         Host.Run(3);
         Assert.False(monster.Viros.GetBool("Hit"));
         Assert.Equal(2, monster.Add);
+    }
+
+    [Fact]
+    public void J19_a_monster_held_at_its_Hiter_reacts_once_at_a_time_then_runs_one_pattern()
+    {
+        Scene(1);
+        Monster_Cov monster = Add<Monster_Cov>(body: true);
+        monster.Tir = monster.Tir2 = Copies.Prefab("Tir");
+        monster.Egg = Copies.Prefab("Egg");
+        Add<Hiter>(trigger: true, x: 50);
+        Host.Frame();
+        GameObject hero = Thing("Player", false, 50, body: true);
+        Host.Run(10);
+        hero.transform.position = new Vector3(-50, 0, 0);
+        int before = Copies.All.Count;
+        Host.Run(13);
+        Assert.InRange(Copies.All.Count - before, 1, 5);
     }
 
     [Fact]
