@@ -37,8 +37,7 @@ public class ILU_bos : MonoBehaviour {
 
 
     /// <summary>
-    /// Each case restarts Raftar at its end, so only one attack loop runs unless firee starts
-    /// another.
+    /// Each case restarts Raftar at its end, so only one attack loop runs; firee restarts it.
     /// </summary>
     public IEnumerator Raftar()
     {
@@ -102,7 +101,7 @@ public class ILU_bos : MonoBehaviour {
     }
     /// <summary>
     /// Fire phase: clears the animator flag, then after 4 seconds in all lights the flame on the
-    /// boss's current side and starts Raftar.
+    /// boss's current side and restarts Raftar.
     /// </summary>
     public IEnumerator firee()
     {
@@ -119,8 +118,8 @@ public class ILU_bos : MonoBehaviour {
             Atash_chap.SetActive(true);
             Atash_rast.SetActive(false);
         }
-        // This call adds a loop while the earlier Raftar keeps running, so after it two attack
-        // loops run together.
+        // The running loop is stopped first, so one attack loop goes on.
+        StopCoroutine("Raftar");
         StartCoroutine("Raftar");
     }
 

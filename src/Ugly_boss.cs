@@ -49,6 +49,7 @@ public class Ugly_boss : MonoBehaviour {
 		self.SetBool ("hit" ,false);
 		StopCoroutine ("Raftar");
 		StopCoroutine ("Raftar_jump");
+		StopCoroutine ("tekrar");
 		self.SetBool ("run" ,true);
 		yield return new WaitForSeconds (3);
 		// Six spawns at 3, 5, 7, 8, 9 and 11 seconds; each one aims at the player's position at
@@ -67,6 +68,7 @@ public class Ugly_boss : MonoBehaviour {
 		self.SetBool ("run" ,false);
 		farar = false;
 		adding = 1;
+		StartCoroutine ("tekrar");
 	}
 	/// <summary>
 	/// Pauses attacks for 2 seconds when the player touches the boss, then restarts both loops;

@@ -283,6 +283,27 @@ public class BossTests
         Assert.True(ilu.Atash_rast.activeSelf && !ilu.Atash_chap.activeSelf);
     }
 
+    [Fact]
+    public void J22_after_the_fire_phase_one_attack_loop_spawns_at_most_every_7_seconds()
+    {
+        ILU_bos ilu = Scene<ILU_bos>();
+        ilu.Killer = Copies.Prefab("Killer");
+        ilu.nano_pack = Copies.Prefab("nano_pack");
+        ilu.Bos_life = 400;
+        Host.Run(4.1f);
+        var spawns = new System.Collections.Generic.List<float>();
+        for (int frame = 0; frame < 3000; frame++)
+        {
+            int before = Copies.All.Count;
+            Host.Frame();
+            if (Copies.All.Count > before)
+            {
+                spawns.Add(frame * 0.02f);
+            }
+        }
+        Assert.All(spawns.Zip(spawns.Skip(1), (a, b) => b - a), gap => Assert.True(gap > 6.99f));
+    }
+
     [Theory]
     [InlineData(true, false, true)]
     [InlineData(false, true, true)]
@@ -347,7 +368,11 @@ public class BossTests
         Assert.True(boss.self.GetBool("run"));
         Host.Run(3.1f);
         Assert.Equal(7, Copies.Of("enfj")[0].transform.position.x);
-        Host.Run(8);
+        for (int frame = 0; frame < 400; frame++)
+        {
+            Host.Frame();
+            Assert.False(boss.self.GetBool("fire1") || boss.self.GetBool("fire2") || boss.self.GetBool("fire3"));
+        }
         Assert.False(boss.farar || boss.self.GetBool("run"));
         Assert.Equal(1, boss.adding);
     }
