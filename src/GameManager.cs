@@ -107,8 +107,9 @@ public class GameManager : MonoBehaviour
     public IEnumerator menuu()
     {
         GetState(GameState.InCutsean);
-        // WaitForSeconds uses scaled time, so if timeScale is 0 these waits never end; InCutsean
-        // does not reset timeScale.
+        // InCutsean keeps timeScale, and the scaled waits below would never end from the pause
+        // menu at 0.
+        Time.timeScale = 1;
         yield return new WaitForSeconds(0.5f);
         yield return new WaitForSeconds(1f);
         SceneManager.LoadScene("Menue");

@@ -26,7 +26,6 @@ public class Lebas_Dar : MonoBehaviour
     }
     public IEnumerator Change()
     {
-        // Move is restored only inside the branch below.
         _Player.Move = false;
                 self.Play("Lebas_bde");
                 yield return new WaitForSeconds(2.2f);
@@ -35,9 +34,9 @@ public class Lebas_Dar : MonoBehaviour
                 if(PlayerPrefs.GetInt("Lebas_Dar") <= Chand)
                 {
                 PlayerPrefs.SetInt("Lebas_Dar",Chand);
+                }
                 lebas.SetActive(true);
                 _Player.Move = true;
-                }            
     }
     // Update is called once per frame
     void Update()

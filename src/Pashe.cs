@@ -24,6 +24,7 @@ public class Pashe : MonoBehaviour
         if (other.gameObject.tag == "Felezi")
         {
             self.Play("pashe2");
+            StopCoroutine("nish");
             StartCoroutine("nish");
         }
     }
@@ -33,7 +34,7 @@ public class Pashe : MonoBehaviour
         yield return new WaitForSeconds(2);
         ten.SetActive(false);
         ten.SetActive(true);
-        // Each new collision starts another drain chain, so drains add up.
+        // A new collision stops this chain and starts it again, so one drain runs.
         _Train_manager.life -= 5;
         StartCoroutine("nish");
     }

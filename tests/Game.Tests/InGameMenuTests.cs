@@ -134,6 +134,18 @@ public class InGameMenuTests
     }
 
     [Fact]
+    public void J12_exit_from_the_pause_menu_loads_Menue()
+    {
+        Canvas(0);
+        Host.Frame();
+        Host.Press(KeyCode.Escape);
+        Host.Frame();
+        gm.btn_Exit();
+        Host.Run(1.52f);
+        Assert.Equal("Menue", SceneManager.GetActiveScene().name);
+    }
+
+    [Fact]
     public void J12_the_slow_trigger_shakes_and_goes()
     {
         Canvas(0);

@@ -82,7 +82,7 @@ public class SettingsTests
     [Theory]
     [InlineData(1, 3, 3, "L_Dr")]
     [InlineData(4, 2, 4, "L_Mogavemat")]
-    public void J6_the_wardrobe_plays_then_dresses_its_outfit_and_never_lowers_Lebas_Dar(int owned, int chand, int after, string shown)
+    public void J6_the_wardrobe_plays_then_dresses_its_outfit_frees_the_player_and_never_lowers_Lebas_Dar(int owned, int chand, int after, string shown)
     {
         Host.Reset("Level-3");
         PlayerPrefs.SetInt("Lebas", 1);
@@ -105,7 +105,7 @@ public class SettingsTests
         Assert.Equal(1, PlayerPrefs.GetInt("Lebas"));
         Host.Run(0.2f);
         Assert.Equal(new[] { chand, after }, new[] { PlayerPrefs.GetInt("Lebas"), PlayerPrefs.GetInt("Lebas_Dar") });
-        Assert.Equal(chand > owned, wardrobe.lebas.activeSelf);
+        Assert.True(wardrobe.lebas.activeSelf && player.Move);
         Assert.Equal(new[] { shown }, Outfits(outfit));
     }
 

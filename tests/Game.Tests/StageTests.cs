@@ -214,6 +214,19 @@ public class StageTests
     }
 
     [Fact]
+    public void J25_a_second_Felezi_contact_keeps_one_drain_of_5_every_2_seconds()
+    {
+        Train_manager train = Train(2, 100);
+        GameObject felezi = Hit(Host.Add<Pashe>(), "Felezi", false);
+        Host.Run(1);
+        felezi.transform.position = new Vector3(100, 0, 0);
+        Host.Frame();
+        felezi.transform.position = new Vector3();
+        Host.Run(9);
+        Assert.Equal(80, train.life);
+    }
+
+    [Fact]
     public void J25_the_player_sounds_the_horn()
     {
         Host.Reset();
