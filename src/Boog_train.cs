@@ -19,9 +19,9 @@ public int addd;
     void Update()
     {
         
-        // Each player entry bumps addd to 1. On the next frame one Seda is spawned at loc and addd
-        // is reset to 0.
-        if(addd==1){
+        // Each player entry bumps addd. On the next frame one Seda is spawned at loc and addd is
+        // reset to 0.
+        if(addd>=1){
             Instantiate(Seda,loc.position,Quaternion.identity);
             addd=0;
         }

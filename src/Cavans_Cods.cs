@@ -485,15 +485,15 @@ public class Cavans_Cods : MonoBehaviour
     {
         
         yield return new WaitForSeconds(1f);
-      
+        Application.Quit();
     }
 
     public void Yes()
     {
         
-            Application.Quit();
             Exit_Kadr.Play("Exit_Kadr");
             Time.timeScale = 1;
+            StartCoroutine("quiting");
     }
 
     public void Score()

@@ -11,11 +11,11 @@ public class Enfj_lole : MonoBehaviour
     public GameObject Atash;
     public Transform loc;
     /// <summary>
-    /// Every hit starts another coroutine, so several hits within 0.2 s spawn several Atash before
-    /// the object is gone.
+    /// Every hit starts another coroutine; the first to end stops the rest, so one Atash spawns.
     /// </summary>
     public IEnumerator enf(){
         yield return new WaitForSeconds(0.2f);
+        StopCoroutine("enf");
         Instantiate(Atash,loc.position,Quaternion.identity);
         Destroy(gameObject,0.01f);
     }

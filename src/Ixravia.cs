@@ -133,6 +133,7 @@ public class Ixravia : MonoBehaviour
                         }
                         else if (!FastMove)
                         {
+                            _Animator.SetBool("FastWalk", false);
                             _Animator.SetBool("Walk", true);
                             Speedjari = Speed;
                         }

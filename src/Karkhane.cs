@@ -27,7 +27,7 @@ public class Karkhane : MonoBehaviour
                 Instantiate(Box, Loc.position, Quaternion.identity);
                 Creat = false;
             }
-            if(Tedad == 2)
+            else if(Tedad == 2)
         {
                 lole.Play("Lole");
                 yield return new WaitForSeconds(0.5f);

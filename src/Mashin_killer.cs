@@ -169,6 +169,7 @@ public class Mashin_killer : MonoBehaviour
     {
         if (!Roc)
         {
+            StopCoroutine("bug");
             StartCoroutine("bug");
             if(add_rocet == 0)
             {

@@ -219,6 +219,7 @@ public class Monster_bos : MonoBehaviour {
 			Speed_walk = 10;
 		}
 		StartCoroutine ("Atashin");
+		StartCoroutine ("Raftar");
 		Gir = false;
 		self.SetBool ("Gir" ,false);
 		self.SetBool ("walk" ,true);

@@ -371,12 +371,13 @@ public class Player : MonoBehaviour
     }
     /// <summary>
     /// Started from Update every frame while Asib is true, so many copies can run; the first to
-    /// finish after 0.8 s clears the flag.
+    /// finish after 0.8 s clears the flag and stops the rest, so none cuts the next window short.
     /// </summary>
     public IEnumerator Asibi()
     {
         yield return new WaitForSeconds(0.8f);
         this.Asib = false;
+        StopCoroutine("Asibi");
         
     }
 
