@@ -115,7 +115,7 @@ namespace UnityEngine
             {
                 if (go.GetComponent<Rigidbody2D>() is Rigidbody2D body)
                 {
-                    go.transform.position += (Vector3)(body.velocity * Time.deltaTime);
+                    go.transform.position += body.velocity * Time.deltaTime;
                 }
             }
             Contacts();
