@@ -42,7 +42,7 @@ public class AmbientTests
     [InlineData(4, 5, "1000")]
     [InlineData(4, 9, "0001")]
     [InlineData(0, 3, "0000")]
-    public void J27_an_NPC_runs_the_routine_of_its_Level_and_loops_it(int level, float seconds, string walkCleanShotStand)
+    public void an_NPC_runs_the_routine_of_its_Level_and_loops_it(int level, float seconds, string walkCleanShotStand)
     {
         NPC npc = (NPC)Add(typeof(NPC));
         npc.Level = level;
@@ -56,7 +56,7 @@ public class AmbientTests
     [InlineData(typeof(sebod_sound), "Player", "3D-2", "3D")]
     [InlineData(typeof(Pentaz), "Light", "Penta_2", "Penta_2")]
     [InlineData(typeof(Pentaz), "Zip", "Penta_3", "Penta_3")]
-    public void J27_props_play_on_enter_and_exit(Type type, string tag, string enter, string exit)
+    public void props_play_on_enter_and_exit(Type type, string tag, string enter, string exit)
     {
         MonoBehaviour prop = Add(type);
         prop.gameObject.AddComponent<Animator>();
@@ -70,7 +70,7 @@ public class AmbientTests
     [InlineData(typeof(ghiyah), "Player", "hit", false)]
     [InlineData(typeof(Tale_kandoo), "Player", "1", true)]
     [InlineData(typeof(Behine), "Behine", null, false)]
-    public void J27_props_flag_a_body_inside(Type type, string tag, string param, bool afterLeaving)
+    public void props_flag_a_body_inside(Type type, string tag, string param, bool afterLeaving)
     {
         MonoBehaviour prop = Add(type);
         (prop as Behine)?.mohit.SetActive(false);
@@ -85,7 +85,7 @@ public class AmbientTests
     [InlineData(0, 3)]
     [InlineData(1, 1)]
     [InlineData(5, 2)]
-    public void J27_Sound_Roundom_starts_one_sound_at_random(int seed, int sound)
+    public void Sound_Roundom_starts_one_sound_at_random(int seed, int sound)
     {
         UnityEngine.Random.InitState(seed);
         Sound_Roundom sounds = (Sound_Roundom)Add(typeof(Sound_Roundom));
@@ -96,7 +96,7 @@ public class AmbientTests
     }
 
     [Fact]
-    public void J27_timed_props_remove_hide_and_show()
+    public void timed_props_remove_hide_and_show()
     {
         Dood dood = (Dood)Add(typeof(Dood));
         dood.Time = 1;
@@ -114,7 +114,7 @@ public class AmbientTests
     }
 
     [Fact]
-    public void J27_drifters_move_at_their_speeds()
+    public void drifters_move_at_their_speeds()
     {
         Right right = (Right)Add(typeof(Right));
         Up_Right diagonal = Host.Add<Up_Right>();
@@ -133,7 +133,7 @@ public class AmbientTests
     [InlineData(true, false, "Z1", "Z1_2")]
     [InlineData(false, true, "Out1", "Out1_2")]
     [InlineData(true, true, "Z1", "Z1_2")]
-    public void J26_a_zoom_area_zooms_on_enter_and_exit_and_Tekon_shakes(bool zoomIn, bool zoomOut, string enter, string exit)
+    public void a_zoom_area_zooms_on_enter_and_exit_and_Tekon_shakes(bool zoomIn, bool zoomOut, string enter, string exit)
     {
         Camera_Manager camera = (Camera_Manager)Add(typeof(Camera_Manager));
         Animator lens = camera.gameObject.AddComponent<Animator>();
@@ -150,7 +150,7 @@ public class AmbientTests
     }
 
     [Fact]
-    public void J26_followers_close_Speed_of_the_gap_each_frame()
+    public void followers_close_Speed_of_the_gap_each_frame()
     {
         Fallow a = (Fallow)Add(typeof(Fallow));
         Fallow1 b = Host.Add<Fallow1>();

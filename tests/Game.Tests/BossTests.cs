@@ -55,7 +55,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J20_the_boss_attacks_sleeps_and_four_hits_asleep_show_Done()
+    public void the_boss_attacks_sleeps_and_four_hits_asleep_show_Done()
     {
         bos_life bos = Scene<bos_life>();
         bos.Boos_Life = 200;
@@ -83,7 +83,7 @@ public class BossTests
     [InlineData("Tir", false, true, 200f)]
     [InlineData("Hiter", false, false, 200f)]
     [InlineData("bomb", true, false, 185f)]
-    public void J20_hits_take_life_from_the_awake_boss_only(string tag, bool sar, bool khab, float life)
+    public void hits_take_life_from_the_awake_boss_only(string tag, bool sar, bool khab, float life)
     {
         bos_life bos = Scene<bos_life>();
         bos.Boos_Life = 200;
@@ -97,7 +97,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J20_out_of_life_the_boss_sleeps_15_s_and_wakes_at_200()
+    public void out_of_life_the_boss_sleeps_15_s_and_wakes_at_200()
     {
         bos_life bos = Scene<bos_life>();
         Host.Run(14.9f);
@@ -107,7 +107,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J20_at_exactly_300_the_boss_rages_and_sleeps()
+    public void at_exactly_300_the_boss_rages_and_sleeps()
     {
         bos_life bos = Scene<bos_life>();
         bos.Boos_Life = 302.5f;
@@ -123,7 +123,7 @@ public class BossTests
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
-    public void J20_every_third_tail_shot_plays_tig_while_asleep(bool khab)
+    public void every_third_tail_shot_plays_tig_while_asleep(bool khab)
     {
         bos_life bos = Scene<bos_life>();
         bos.Boos_Life = 200;
@@ -137,7 +137,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J21_shots_and_bombs_drop_the_shield_and_three_barrels_show_Done()
+    public void shots_and_bombs_drop_the_shield_and_three_barrels_show_Done()
     {
         Monster_bos bos = Monster();
         bos.zereh = true;
@@ -165,7 +165,7 @@ public class BossTests
     [Theory]
     [InlineData(105, 100, true, false)]
     [InlineData(3, 0, false, true)]
-    public void J21_shots_wear_the_shield_down(int start, int left, bool cracked, bool down)
+    public void shots_wear_the_shield_down(int start, int left, bool cracked, bool down)
     {
         Monster_bos bos = Monster();
         bos.zereh = true;
@@ -180,7 +180,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J21_a_touch_plays_a_hit_then_the_boss_fires_and_walks()
+    public void a_touch_plays_a_hit_then_the_boss_fires_and_walks()
     {
         Monster_bos bos = Monster();
         Hiter_Monster zone = Zone<Hiter_Monster>();
@@ -196,7 +196,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J21_each_touch_turns_the_boss_and_its_volley()
+    public void each_touch_turns_the_boss_and_its_volley()
     {
         Monster_bos bos = Monster();
         bos.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
@@ -215,7 +215,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J21_a_blast_on_the_wall_stuns_the_boss_for_25_s()
+    public void a_blast_on_the_wall_stuns_the_boss_for_25_s()
     {
         Monster_bos bos = Monster();
         bos.Chap = true;
@@ -232,7 +232,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J22_weak_point_hits_take_four_stages_to_Done()
+    public void weak_point_hits_take_four_stages_to_Done()
     {
         ILU_bos ilu = Scene<ILU_bos>();
         ilu.Bos_life = 500;
@@ -255,7 +255,7 @@ public class BossTests
     [InlineData(60, 0, false, 500, null)]
     [InlineData(61, 0, false, 400, "abelisc")]
     [InlineData(1, 6, true, 400, "1")]
-    public void J22_the_weak_point_breaks_after_more_than_60(int shots, int blasts, bool golab, int life, string state)
+    public void the_weak_point_breaks_after_more_than_60(int shots, int blasts, bool golab, int life, string state)
     {
         ILU_bos ilu = Scene<ILU_bos>();
         ilu.Bos_life = 500;
@@ -269,7 +269,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J22_the_first_stage_lights_the_flame_on_the_player_side()
+    public void the_first_stage_lights_the_flame_on_the_player_side()
     {
         ILU_bos ilu = Scene<ILU_bos>();
         ilu.Bos_life = 400;
@@ -284,7 +284,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J22_after_the_fire_phase_one_attack_loop_spawns_at_most_every_7_seconds()
+    public void after_the_fire_phase_one_attack_loop_spawns_at_most_every_7_seconds()
     {
         ILU_bos ilu = Scene<ILU_bos>();
         ilu.Killer = Copies.Prefab("Killer");
@@ -308,7 +308,7 @@ public class BossTests
     [InlineData(true, false, true)]
     [InlineData(false, true, true)]
     [InlineData(false, false, false)]
-    public void J22_the_eye_opens_while_the_player_is_above(bool upRast, bool upChap, bool eye)
+    public void the_eye_opens_while_the_player_is_above(bool upRast, bool upChap, bool eye)
     {
         ILU_bos ilu = Scene<ILU_bos>();
         Jahat_Iilo zone = Zone<Jahat_Iilo>();
@@ -322,7 +322,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J23_the_boss_flees_and_refills_twice_and_the_third_death_shows_Done()
+    public void the_boss_flees_and_refills_twice_and_the_third_death_shows_Done()
     {
         Ugly_boss boss = Scene<Ugly_boss>();
         Ugly_boss_life life = Zone<Ugly_boss_life>();
@@ -343,7 +343,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J23_on_Hard_the_second_refill_is_450()
+    public void on_Hard_the_second_refill_is_450()
     {
         Scene<Ugly_boss>();
         PlayerPrefs.SetInt("Hardnes", 1);
@@ -357,7 +357,7 @@ public class BossTests
     }
 
     [Fact]
-    public void J23_fleeing_the_boss_throws_blasts_at_the_player()
+    public void fleeing_the_boss_throws_blasts_at_the_player()
     {
         Ugly_boss boss = Scene<Ugly_boss>();
         boss.enfj = Copies.Prefab("enfj");

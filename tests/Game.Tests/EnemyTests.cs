@@ -49,7 +49,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_shots_bring_an_enemy_down_which_shakes_the_camera_and_shows_the_exit()
+    public void shots_bring_an_enemy_down_which_shakes_the_camera_and_shows_the_exit()
     {
         Scene();
         PlayerPrefs.SetInt("Hardnes", 1);
@@ -82,7 +82,7 @@ public class EnemyTests
     [InlineData(1, true, 140)]
     [InlineData(2, false, 95)]
     [InlineData(2, true, 85)]
-    public void J19_enemy_life_is_set_by_Hardnes(int hardnes, bool big, float life)
+    public void enemy_life_is_set_by_Hardnes(int hardnes, bool big, float life)
     {
         Scene();
         PlayerPrefs.SetInt("Hardnes", hardnes);
@@ -103,7 +103,7 @@ public class EnemyTests
     [InlineData("Enfejar_Power", true, 40)]
     [InlineData("killer", true, 0)]
     [InlineData("Leh_kon", true, 0)]
-    public void J19_each_hitter_tag_takes_its_share_of_life(string tag, bool trigger, float life)
+    public void each_hitter_tag_takes_its_share_of_life(string tag, bool trigger, float life)
     {
         Scene();
         Enemy_Life enemy = Enemy(100);
@@ -114,7 +114,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_explosions_hurt_an_enemy_once_per_half_second()
+    public void explosions_hurt_an_enemy_once_per_half_second()
     {
         Scene();
         Enemy_Life enemy = Enemy(200);
@@ -135,7 +135,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_chasers_follow_the_player_and_the_gunner_fires_the_way_it_faces()
+    public void chasers_follow_the_player_and_the_gunner_fires_the_way_it_faces()
     {
         Scene();
         Player player = Host.Add<Player>();
@@ -163,7 +163,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_markers_turn_the_enemies_when_the_player_walks_through()
+    public void markers_turn_the_enemies_when_the_player_walks_through()
     {
         Scene();
         Host.Add<Player>().enabled = false;
@@ -190,7 +190,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_the_monster_walks_and_stops_while_the_player_is_at_its_Hiter()
+    public void the_monster_walks_and_stops_while_the_player_is_at_its_Hiter()
     {
         Scene(1);
         Monster_Cov monster = Add<Monster_Cov>(body: true);
@@ -212,7 +212,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_a_monster_held_at_its_Hiter_reacts_once_at_a_time_then_runs_one_pattern()
+    public void a_monster_held_at_its_Hiter_reacts_once_at_a_time_then_runs_one_pattern()
     {
         Scene(1);
         Monster_Cov monster = Add<Monster_Cov>(body: true);
@@ -229,7 +229,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_patrollers_turn_at_Distroyer_and_Naghel_blows_up_on_the_player()
+    public void patrollers_turn_at_Distroyer_and_Naghel_blows_up_on_the_player()
     {
         Scene();
         Host.Add<GameManager>();
@@ -253,7 +253,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_nano_plays_Par_with_every_hop()
+    public void nano_plays_Par_with_every_hop()
     {
         Scene();
         Nano_hoosh nano = Add<Nano_hoosh>(body: true);
@@ -275,7 +275,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_spawners_spawn_on_their_timers()
+    public void spawners_spawn_on_their_timers()
     {
         Scene();
         Tolid_ghar cave = Host.Add<Tolid_ghar>();
@@ -300,7 +300,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_an_egg_hatches_at_most_four_times()
+    public void an_egg_hatches_at_most_four_times()
     {
         Scene(1);
         Egg egg = Host.Add<Egg>();
@@ -316,7 +316,7 @@ public class EnemyTests
     [InlineData(1, "Box_Bache")]
     [InlineData(2, "Box_Killer")]
     [InlineData(3, "Box_Naghel")]
-    public void J19_the_ambush_trigger_spawns_the_pair_of_its_level_once(int level, string box)
+    public void the_ambush_trigger_spawns_the_pair_of_its_level_once(int level, string box)
     {
         Scene();
         GiveMeEnemis ambush = Add<GiveMeEnemis>(trigger: true);
@@ -333,7 +333,7 @@ public class EnemyTests
     }
 
     [Fact]
-    public void J19_enemy_bullets_fly_until_a_wall_removes_them()
+    public void enemy_bullets_fly_until_a_wall_removes_them()
     {
         Scene();
         GameObject bullet = Copies.Prefab("Bullet");

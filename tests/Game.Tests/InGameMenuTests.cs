@@ -22,7 +22,7 @@ public class InGameMenuTests
     }
 
     [Fact]
-    public void J11_heal_shield_12_s_and_mask()
+    public void heal_shield_12_s_and_mask()
     {
         Canvas(0);
         Host.Frame();
@@ -53,7 +53,7 @@ public class InGameMenuTests
     [InlineData("Mednice", 1, GameState.StopGame)]
     [InlineData("Shild_on", 0, GameState.InGame)]
     [InlineData("Shild_on", 1, GameState.StopGame)]
-    public void J11_an_item_needs_a_dose_and_play(string item, int doses, GameState state)
+    public void an_item_needs_a_dose_and_play(string item, int doses, GameState state)
     {
         Canvas(2);
         Host.Frame();
@@ -73,7 +73,7 @@ public class InGameMenuTests
     [InlineData(0, 9, 5)]
     [InlineData(1, 9, 3)]
     [InlineData(2, 9, 7)]
-    public void J11_Daro_is_capped_by_difficulty(int hardnes, int daro, int capped)
+    public void Daro_is_capped_by_difficulty(int hardnes, int daro, int capped)
     {
         Canvas(hardnes);
         PlayerPrefs.SetInt("Daro", daro);
@@ -86,7 +86,7 @@ public class InGameMenuTests
     [InlineData("sound", "Sound", 2, 1)]
     [InlineData("Cont1", "Chideman", 2, 1)]
     [InlineData("Cont2", "Chideman", 1, 2)]
-    public void J11_the_toggles_cycle(string button, string key, int before, int after)
+    public void the_toggles_cycle(string button, string key, int before, int after)
     {
         Canvas(0);
         PlayerPrefs.SetInt(key, before);
@@ -99,7 +99,7 @@ public class InGameMenuTests
     [InlineData(0, 2)]
     [InlineData(1, 2)]
     [InlineData(2, 1)]
-    public void J11_Effect_reads_as_in_the_settings(int before, int after)
+    public void Effect_reads_as_in_the_settings(int before, int after)
     {
         Canvas(0);
         PlayerPrefs.SetInt("Effect", before);
@@ -112,7 +112,7 @@ public class InGameMenuTests
     }
 
     [Fact]
-    public void J12_escape_pauses_continue_resumes_exit_loads_Menue()
+    public void escape_pauses_continue_resumes_exit_loads_Menue()
     {
         Canvas(0);
         Host.Frame();
@@ -134,7 +134,7 @@ public class InGameMenuTests
     }
 
     [Fact]
-    public void J12_exit_from_the_pause_menu_loads_Menue()
+    public void exit_from_the_pause_menu_loads_Menue()
     {
         Canvas(0);
         Host.Frame();
@@ -146,7 +146,7 @@ public class InGameMenuTests
     }
 
     [Fact]
-    public void J12_the_slow_trigger_shakes_and_goes()
+    public void the_slow_trigger_shakes_and_goes()
     {
         Canvas(0);
         p.tag = "Player";
@@ -170,7 +170,7 @@ public class InGameMenuTests
     [Theory]
     [InlineData(true, 0.2f)]
     [InlineData(false, 1f)]
-    public void J12_Slow_it_holds_the_time_scale(bool slow, float scale)
+    public void Slow_it_holds_the_time_scale(bool slow, float scale)
     {
         Host.Reset();
         Time.timeScale = 0.5f;
@@ -180,7 +180,7 @@ public class InGameMenuTests
     }
 
     [Fact]
-    public void J12_the_heli_pause_and_exit()
+    public void the_heli_pause_and_exit()
     {
         Canvas(0);
         Stop_heli stop = Host.Add<Stop_heli>();
@@ -200,7 +200,7 @@ public class InGameMenuTests
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
-    public void J12_a_missed_quick_time_event_reloads(bool pressed)
+    public void a_missed_quick_time_event_reloads(bool pressed)
     {
         Host.Reset("Level-4");
         Time_btn t = Host.Add<Time_btn>();

@@ -22,7 +22,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J1_first_launch_writes_defaults_and_the_buttons_open_their_panels()
+    public void first_launch_writes_defaults_and_the_buttons_open_their_panels()
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt("Point", 1);
@@ -56,7 +56,7 @@ public class MenuTests
     [InlineData("Developer", "HM_back", "grop_develop")]
     [InlineData("Exit_Game", "back_exit", "grop_exit")]
     [InlineData("Amozeshi", "back_Amozesh", "Amozesh")]
-    public void J1_each_menu_button_shows_its_panel_and_back_returns(string button, string back, string panel)
+    public void each_menu_button_shows_its_panel_and_back_returns(string button, string back, string panel)
     {
         Menu_Manager menu = Menu();
         GameObject shown = (GameObject)typeof(Menu_Manager).GetField(panel).GetValue(menu);
@@ -73,7 +73,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J1_tutorial_pages_show_one_page_and_exit_and_links_go_to_the_platform()
+    public void tutorial_pages_show_one_page_and_exit_and_links_go_to_the_platform()
     {
         Menu_Manager menu = Menu();
         menu.Abzar();
@@ -88,7 +88,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void J1_a_later_launch_keeps_the_chosen_outfit()
+    public void a_later_launch_keeps_the_chosen_outfit()
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt("Start", 1);
@@ -102,7 +102,7 @@ public class MenuTests
     [InlineData("Easy_start", 0)]
     [InlineData("Harf_start", 1)]
     [InlineData("UltraEasy_start", 2)]
-    public void J2_new_game_writes_the_difficulty_and_opens_the_first_cutscene(string button, int hardnes)
+    public void new_game_writes_the_difficulty_and_opens_the_first_cutscene(string button, int hardnes)
     {
         Menu_Manager menu = Menu();
         PlayerPrefs.SetInt("Save", 7);
@@ -120,7 +120,7 @@ public class MenuTests
     [InlineData(5, "Level-2.2")]
     [InlineData(29, "Level-9.END")]
     [InlineData(31, "Level-9.END")]
-    public void J3_continue_loads_the_scene_of_the_saved_progress(int save, string scene)
+    public void continue_loads_the_scene_of_the_saved_progress(int save, string scene)
     {
         Menu_Manager menu = Menu();
         PlayerPrefs.SetInt("Save", save);
@@ -133,7 +133,7 @@ public class MenuTests
     [InlineData(5, "1")]
     [InlineData(29, "9")]
     [InlineData(31, "10")]
-    public void J3_the_progress_bar_follows_Save(int save, string state)
+    public void the_progress_bar_follows_Save(int save, string state)
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt("Save", save);

@@ -56,7 +56,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J8_he_runs_turns_sits_jumps_and_lights_up()
+    public void he_runs_turns_sits_jumps_and_lights_up()
     {
         Hero();
         p.RunSpeed = 5;
@@ -85,7 +85,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J8_the_jetpack_boosts_once_per_air_time()
+    public void the_jetpack_boosts_once_per_air_time()
     {
         Hero();
         p.Lanvavex = true;
@@ -113,7 +113,7 @@ public class PlayerTests
     [Theory]
     [InlineData(true, false)]
     [InlineData(false, true)]
-    public void J8_in_the_air_a_jump_needs_Rocet_and_Lanvavex(bool rocet, bool lanvavex)
+    public void in_the_air_a_jump_needs_Rocet_and_Lanvavex(bool rocet, bool lanvavex)
     {
         Hero();
         p.Rocet = rocet;
@@ -126,7 +126,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J8_a_low_ceiling_blocks_jump_and_stand()
+    public void a_low_ceiling_blocks_jump_and_stand()
     {
         Hero();
         p.jumpforce = 12;
@@ -143,7 +143,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J8_water_kills_out_of_the_boat()
+    public void water_kills_out_of_the_boat()
     {
         Hero();
         p.Inside_boat = true;
@@ -157,7 +157,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J9_a_shot_spends_a_round_and_fires_the_way_he_faces()
+    public void a_shot_spends_a_round_and_fires_the_way_he_faces()
     {
         Hero();
         p.Bullet = Shell("Bullet", 10);
@@ -181,7 +181,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J9_reload_by_hand_and_at_the_last_round()
+    public void reload_by_hand_and_at_the_last_round()
     {
         Hero();
         p.Shoting();
@@ -202,7 +202,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J9_a_power_shot_spends_Power_and_blows_up()
+    public void a_power_shot_spends_Power_and_blows_up()
     {
         Hero();
         Assert.Equal(3, PlayerPrefs.GetInt("Power"));
@@ -227,7 +227,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J9_a_blast_sets_the_explosive_off_at_once()
+    public void a_blast_sets_the_explosive_off_at_once()
     {
         Host.Reset();
         Power_Player bomb = Host.Add<Power_Player>();
@@ -245,7 +245,7 @@ public class PlayerTests
     [InlineData("Enfejar_H", true, true)]
     [InlineData("NPC", false, true)]
     [InlineData("NPC", true, false)]
-    public void J9_a_bullet_goes_on_its_tags(string tag, bool trigger, bool removed)
+    public void a_bullet_goes_on_its_tags(string tag, bool trigger, bool removed)
     {
         Host.Reset();
         Host.Add<BoxCollider2D>().tag = tag;
@@ -255,7 +255,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J10_blasts_take_life_per_grace_to_game_over()
+    public void blasts_take_life_per_grace_to_game_over()
     {
         Hero(1);
         GameManager gm = Object.FindObjectOfType<GameManager>();
@@ -296,7 +296,7 @@ public class PlayerTests
     [InlineData("Enfejar_H", 2, 0, 0)]
     [InlineData("Enfejar_P", 2, 0, 20)]
     [InlineData("Enfejar_mini", 1, 0, 10)]
-    public void J10_the_damage_table(string tag, int hardnes, int sakhti, int damage)
+    public void the_damage_table(string tag, int hardnes, int sakhti, int damage)
     {
         Hero(hardnes);
         PlayerPrefs.SetInt("Sakhti", sakhti);
@@ -309,7 +309,7 @@ public class PlayerTests
     [InlineData("Hiter", -1, 23)]
     [InlineData("Enemy", -1, 16)]
     [InlineData("Enemy_shot2", -1, 10)]
-    public void J10_the_knockback(string tag, int facing, int push)
+    public void the_knockback(string tag, int facing, int push)
     {
         Hero();
         p.transform.localScale = new Vector3(facing, 1, 1);
@@ -319,7 +319,7 @@ public class PlayerTests
     }
 
     [Fact]
-    public void J10_the_shield_blocks_damage_not_push()
+    public void the_shield_blocks_damage_not_push()
     {
         Hero(1);
         PlayerPrefs.SetInt("Sakhti", 2);
@@ -338,7 +338,7 @@ public class PlayerTests
     [InlineData(50, "50", 1)]
     [InlineData(35, "30", 2)]
     [InlineData(5, "10", 4)]
-    public void J10_bar_blood_and_armour_follow_Life(int value, string bar, int bloods)
+    public void bar_blood_and_armour_follow_Life(int value, string bar, int bloods)
     {
         Hero();
         life.Life = value;
@@ -351,7 +351,7 @@ public class PlayerTests
     [Theory]
     [InlineData(2, 55)]
     [InlineData(0, 50)]
-    public void J10_ultra_easy_heals_5_per_10_s(int hardnes, int after)
+    public void ultra_easy_heals_5_per_10_s(int hardnes, int after)
     {
         Hero(hardnes);
         life.Life = 50;

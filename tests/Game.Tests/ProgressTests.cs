@@ -30,7 +30,7 @@ public class ProgressTests
     static string Scene() => SceneManager.GetActiveScene().name;
 
     [Fact]
-    public void J4_a_level_stays_locked_until_Save_reaches_it_and_opens_1_s_after_its_button()
+    public void a_level_stays_locked_until_Save_reaches_it_and_opens_1_s_after_its_button()
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt("Save", 3);
@@ -58,7 +58,7 @@ public class ProgressTests
     [Theory]
     [InlineData(0, 3)]
     [InlineData(1, 4)]
-    public void J4_Raad_unlocks_the_next_level_only_when_Buy_is_set(int buy, int save)
+    public void Raad_unlocks_the_next_level_only_when_Buy_is_set(int buy, int save)
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt("Save", 3);
@@ -77,7 +77,7 @@ public class ProgressTests
     [Theory]
     [InlineData(3, true)]
     [InlineData(4, false)]
-    public void J4_the_unlock_button_hides_once_Save_is_past_it(int save, bool shown)
+    public void the_unlock_button_hides_once_Save_is_past_it(int save, bool shown)
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt("Save", save);
@@ -88,7 +88,7 @@ public class ProgressTests
     }
 
     [Fact]
-    public void J13_checkpoints_save_progress_and_the_reloaded_level_respawns_there()
+    public void checkpoints_save_progress_and_the_reloaded_level_respawns_there()
     {
         Host.Reset("Level-2");
         PlayerPrefs.SetInt("Save", 3);
@@ -126,7 +126,7 @@ public class ProgressTests
     [Theory]
     [InlineData(7, "Player", 7)]
     [InlineData(3, "Untagged", 3)]
-    public void J13_a_checkpoint_never_lowers_Save_and_only_the_player_counts(int save, string tag, int after)
+    public void a_checkpoint_never_lowers_Save_and_only_the_player_counts(int save, string tag, int after)
     {
         Host.Reset("Level-2");
         PlayerPrefs.SetInt("Save", save);
@@ -137,7 +137,7 @@ public class ProgressTests
     }
 
     [Fact]
-    public void J13_without_Point_the_player_starts_where_the_level_puts_it()
+    public void without_Point_the_player_starts_where_the_level_puts_it()
     {
         Host.Reset("Level-2");
         CheakPoints start = Host.Add<CheakPoints>();
@@ -148,7 +148,7 @@ public class ProgressTests
     }
 
     [Fact]
-    public void J13_Point_Reset_clears_Point_once_and_goes()
+    public void Point_Reset_clears_Point_once_and_goes()
     {
         Host.Reset("Level-2");
         PlayerPrefs.SetInt("Point", 1);
@@ -163,7 +163,7 @@ public class ProgressTests
     [InlineData(0, 1, 0)]
     [InlineData(1, 0, 1)]
     [InlineData(2, 0, 0)]
-    public void J13_the_game_end_writes_Save_30_and_the_cup_of_its_difficulty(int hardnes, int easy, int hard)
+    public void the_game_end_writes_Save_30_and_the_cup_of_its_difficulty(int hardnes, int easy, int hard)
     {
         Host.Reset("Level-9.END");
         PlayerPrefs.SetInt("Hardnes", hardnes);
@@ -173,7 +173,7 @@ public class ProgressTests
     }
 
     [Fact]
-    public void J28_the_store_opens_and_closes_and_the_unpaid_gate_prompts_with_no_badge()
+    public void the_store_opens_and_closes_and_the_unpaid_gate_prompts_with_no_badge()
     {
         Host.Reset("Menue");
         Menu_Manager menu = Host.Add<Menu_Manager>();
@@ -203,7 +203,7 @@ public class ProgressTests
     [Theory]
     [InlineData(1, false)]
     [InlineData(2, true)]
-    public void J28_a_paid_Buy_shows_its_badge_and_no_prompt(int buy, bool gold)
+    public void a_paid_Buy_shows_its_badge_and_no_prompt(int buy, bool gold)
     {
         Host.Reset("Level-5");
         PlayerPrefs.SetInt("Buy", buy);

@@ -22,7 +22,7 @@ public class SettingsTests
     static string[] Outfits(Lebas l) => Shown(l.L_Asli, l.L_Mogavemat, l.L_313, l.L_Dr, l.L_Khaz).Select(o => o.name).ToArray();
 
     [Fact]
-    public void J5_the_sound_button_mutes_the_game_and_unmutes_it_and_its_icons_follow()
+    public void the_sound_button_mutes_the_game_and_unmutes_it_and_its_icons_follow()
     {
         Host.Reset("Menue");
         foreach (int volume in new[] { 0, 1 })
@@ -45,7 +45,7 @@ public class SettingsTests
     [InlineData("graphic", "Effect", 1, "Graphic_on", "Graphic_off")]
     [InlineData("GameControler", "Chideman", 0, "GameC1", "GameC2")]
     [InlineData("GameControler", "Chideman", 1, "GameC1", "GameC2")]
-    public void J5_each_setting_cycles_0_or_1_to_2_to_1_and_its_icons_follow(string button, string key, int start, string on, string off)
+    public void each_setting_cycles_0_or_1_to_2_to_1_and_its_icons_follow(string button, string key, int start, string on, string off)
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt(key, start);
@@ -65,7 +65,7 @@ public class SettingsTests
     [InlineData("H_Done", 1, "Cup_Hard")]
     [InlineData("Buy", 2, "Cup_Buy")]
     [InlineData("Buy", 1, null)]
-    public void J5_the_cups_follow_E_Done_H_Done_and_Buy(string key, int value, string cup)
+    public void the_cups_follow_E_Done_H_Done_and_Buy(string key, int value, string cup)
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt(key, value);
@@ -82,7 +82,7 @@ public class SettingsTests
     [Theory]
     [InlineData(1, 3, 3, "L_Dr")]
     [InlineData(4, 2, 4, "L_Mogavemat")]
-    public void J6_the_wardrobe_plays_then_dresses_its_outfit_frees_the_player_and_never_lowers_Lebas_Dar(int owned, int chand, int after, string shown)
+    public void the_wardrobe_plays_then_dresses_its_outfit_frees_the_player_and_never_lowers_Lebas_Dar(int owned, int chand, int after, string shown)
     {
         Host.Reset("Level-3");
         PlayerPrefs.SetInt("Lebas", 1);
@@ -115,7 +115,7 @@ public class SettingsTests
     [InlineData(false, 4, "L_313")]
     [InlineData(true, 3, "L_Dr")]
     [InlineData(true, 4, "L_313")]
-    public void J6_the_chosen_or_previewed_outfit_is_the_only_one_shown(bool testing, int n, string shown)
+    public void the_chosen_or_previewed_outfit_is_the_only_one_shown(bool testing, int n, string shown)
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt("Lebas", 3);
@@ -140,7 +140,7 @@ public class SettingsTests
     [InlineData(2, 1, true)]
     [InlineData(3, 3, false)]
     [InlineData(5, 4, true)]
-    public void J6_outfit_slots_lock_until_Lebas_Dar_reaches_them_and_picking_one_writes_Lebas(int level, int owned, bool locked)
+    public void outfit_slots_lock_until_Lebas_Dar_reaches_them_and_picking_one_writes_Lebas(int level, int owned, bool locked)
     {
         Host.Reset("Menue");
         PlayerPrefs.SetInt("Lebas_Dar", owned);
@@ -159,7 +159,7 @@ public class SettingsTests
     }
 
     [Fact]
-    public void J7_the_tutorial_pauses_the_game_after_2_s_and_the_second_click_on_it_resumes()
+    public void the_tutorial_pauses_the_game_after_2_s_and_the_second_click_on_it_resumes()
     {
         Host.Reset("Level-1");
         Amozesh tutorial = Host.Add<Amozesh>();
@@ -183,7 +183,7 @@ public class SettingsTests
     [InlineData("Rasti", "2")]
     [InlineData("Chapi", "3")]
     [InlineData("Rasti,Rasti,Rasti", "1")]
-    public void J7_the_tutorial_pages_wrap_between_1_and_maximom_minus_1(string presses, string page)
+    public void the_tutorial_pages_wrap_between_1_and_maximom_minus_1(string presses, string page)
     {
         Host.Reset("Menue");
         Stop_Menu_Amozesh pager = Host.Add<Stop_Menu_Amozesh>();
@@ -200,7 +200,7 @@ public class SettingsTests
     }
 
     [Fact]
-    public void J7_a_note_pauses_the_game_in_InCutsean_and_the_second_click_returns_to_InGame()
+    public void a_note_pauses_the_game_in_InCutsean_and_the_second_click_returns_to_InGame()
     {
         Host.Reset("Level-1");
         GameManager game = Host.Add<GameManager>();

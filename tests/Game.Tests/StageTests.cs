@@ -53,7 +53,7 @@ public class StageTests
     static bool Is(Animator anim, string state) => anim.GetCurrentAnimatorStateInfo(0).IsName(state);
 
     [Fact]
-    public void J24_the_car_run_spawns_by_km_and_ends_at_the_distance()
+    public void the_car_run_spawns_by_km_and_ends_at_the_distance()
     {
         Mashin_killer k = Killer(2);
         Mashin_enemy enemies = Host.Add<Mashin_enemy>();
@@ -77,7 +77,7 @@ public class StageTests
     [InlineData(0, false, 5000)]
     [InlineData(1, false, 7000)]
     [InlineData(1, true, 5000)]
-    public void J24_Done_at_the_distance_and_heli_rules(int hardnes, bool heli, int distance)
+    public void Done_at_the_distance_and_heli_rules(int hardnes, bool heli, int distance)
     {
         Mashin_killer k = Killer(hardnes, heli);
         Host.Frame();
@@ -92,7 +92,7 @@ public class StageTests
     }
 
     [Fact]
-    public void J24_lanes_rockets_shield_and_laser()
+    public void lanes_rockets_shield_and_laser()
     {
         Mashin_killer k = Killer(0);
         Host.Frame();
@@ -124,7 +124,7 @@ public class StageTests
     }
 
     [Fact]
-    public void J24_heat_gun_overheats_and_cools()
+    public void heat_gun_overheats_and_cools()
     {
         Mashin_killer k = Killer(0);
         k.dod.SetActive(false);
@@ -149,7 +149,7 @@ public class StageTests
     [InlineData("Tirbar", false, false, 1, 100, 2)]
     [InlineData("Tirbar", false, false, 2, 100, 6)]
     [InlineData("1", false, false, 1, 100, 20)]
-    public void J24_an_enemy_car_costs_life_on_the_player_and_wears_down_under_shots(string tag, bool mini, bool max, int hardnes, int life, int tedad)
+    public void an_enemy_car_costs_life_on_the_player_and_wears_down_under_shots(string tag, bool mini, bool max, int hardnes, int life, int tedad)
     {
         Life_Line line = Stage(hardnes);
         Camera_Car camera = Host.Add<Camera_Car>();
@@ -165,7 +165,7 @@ public class StageTests
     [Theory]
     [InlineData(true, 98)]
     [InlineData(false, 95)]
-    public void J24_the_car_body_costs_life_by_size(bool mini, int life)
+    public void the_car_body_costs_life_by_size(bool mini, int life)
     {
         Life_Line line = Stage(0);
         Host.Add<Camera_Car>();
@@ -178,7 +178,7 @@ public class StageTests
     [Theory]
     [InlineData("1", false)]
     [InlineData("Tirbar", true)]
-    public void J24_a_rocket_downs_the_magas(string tag, bool stays)
+    public void a_rocket_downs_the_magas(string tag, bool stays)
     {
         Host.Reset();
         Magas_dead magas = Host.Add<Magas_dead>();
@@ -187,7 +187,7 @@ public class StageTests
     }
 
     [Fact]
-    public void J25_the_train_reaches_the_exit_as_Pashe_drains_it()
+    public void the_train_reaches_the_exit_as_Pashe_drains_it()
     {
         Train_manager train = Train(1, 0);
         train.harkat = true;
@@ -203,7 +203,7 @@ public class StageTests
     [InlineData(2, "Felezi", 3, -2)]
     [InlineData(2, "Player", 5, 5)]
     [InlineData(0, "Felezi", 5, 3495)]
-    public void J25_train_life_by_Hardnes_drained_on_Felezi_to_the_explosion(int hardnes, string tag, float life, float after)
+    public void train_life_by_Hardnes_drained_on_Felezi_to_the_explosion(int hardnes, string tag, float life, float after)
     {
         Train_manager train = Train(hardnes, life);
         Hit(Host.Add<Pashe>(), tag, false);
@@ -214,7 +214,7 @@ public class StageTests
     }
 
     [Fact]
-    public void J25_a_second_Felezi_contact_keeps_one_drain_of_5_every_2_seconds()
+    public void a_second_Felezi_contact_keeps_one_drain_of_5_every_2_seconds()
     {
         Train_manager train = Train(2, 100);
         GameObject felezi = Hit(Host.Add<Pashe>(), "Felezi", false);
@@ -227,7 +227,7 @@ public class StageTests
     }
 
     [Fact]
-    public void J25_the_player_sounds_the_horn()
+    public void the_player_sounds_the_horn()
     {
         Host.Reset();
         Boog_train horn = Host.Add<Boog_train>();

@@ -33,7 +33,7 @@ public class WorldTests
     static void Tap(float x) => Host.Click(new Vector3(x, 0, 0));
 
     [Fact]
-    public void J14_a_cutscene_trigger_shows_the_fakes_and_returns_to_InGame_after_its_time()
+    public void a_cutscene_trigger_shows_the_fakes_and_returns_to_InGame_after_its_time()
     {
         Level();
         Player player = Host.Add<Player>();
@@ -63,7 +63,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J14_with_Skip_the_second_click_ends_the_cutscene_and_brings_back_what_Remove_hid()
+    public void with_Skip_the_second_click_ends_the_cutscene_and_brings_back_what_Remove_hid()
     {
         Level();
         Cutsean_Box box = Host.Add<Cutsean_Box>();
@@ -83,7 +83,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J14_the_second_camera_shows_for_Timer_then_play_resumes()
+    public void the_second_camera_shows_for_Timer_then_play_resumes()
     {
         Level();
         Camera_2 cam = Host.Add<Camera_2>();
@@ -97,7 +97,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J14_Skip_zan_shows_the_skip_control_on_the_third_click_and_Skiping_flips_its_flags()
+    public void Skip_zan_shows_the_skip_control_on_the_third_click_and_Skiping_flips_its_flags()
     {
         Level();
         Skip_zan zan = Host.Add<Skip_zan>();
@@ -117,7 +117,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J14_each_SND_shows_the_next_line_for_2_s_and_wraps()
+    public void each_SND_shows_the_next_line_for_2_s_and_wraps()
     {
         Level();
         Getdialog dialog = Host.Add<Getdialog>();
@@ -163,7 +163,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J15_a_click_walks_the_hero_to_an_item_and_a_second_click_shows_its_line()
+    public void a_click_walks_the_hero_to_an_item_and_a_second_click_shows_its_line()
     {
         var (hero, item) = WalkTo("Iteam");
         Assert.InRange(hero.transform.position.x, 2.5f, 3);
@@ -183,7 +183,7 @@ public class WorldTests
     [InlineData("Key2", "Wall")]
     [InlineData("Key3", null)]
     [InlineData("Key5", "girfaal")]
-    public void J15_a_second_click_runs_the_objects_Sendkey_routine_and_play_resumes(string tag, string hidden)
+    public void a_second_click_runs_the_objects_Sendkey_routine_and_play_resumes(string tag, string hidden)
     {
         var (hero, thing) = WalkTo(tag);
         Host.Frame();
@@ -196,7 +196,7 @@ public class WorldTests
     [Theory]
     [InlineData(3)]
     [InlineData(-3)]
-    public void J15_a_click_on_empty_ground_walks_the_hero_there_facing_it(float x)
+    public void a_click_on_empty_ground_walks_the_hero_there_facing_it(float x)
     {
         Ixravia hero = Hero();
         Tap(x);
@@ -207,7 +207,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J15_the_T_trigger_puts_the_hero_at_xpose_ypose()
+    public void the_T_trigger_puts_the_hero_at_xpose_ypose()
     {
         Ixravia hero = Hero();
         hero.Self = hero.gameObject;
@@ -219,7 +219,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J16_touching_a_crate_and_opening_it_gives_one_reward_after_1_s()
+    public void touching_a_crate_and_opening_it_gives_one_reward_after_1_s()
     {
         Level();
         Life_Line life = Host.Add<Life_Line>();
@@ -241,7 +241,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J16_the_medical_crate_gives_life_and_Daro_from_its_table()
+    public void the_medical_crate_gives_life_and_Daro_from_its_table()
     {
         var seen = new HashSet<(int, int)>();
         for (int seed = 0; seed < 30; seed++)
@@ -270,7 +270,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J16_the_fourth_shot_breaks_an_armour_box_into_fire_and_a_drop()
+    public void the_fourth_shot_breaks_an_armour_box_into_fire_and_a_drop()
     {
         Level();
         Tode_Armo box = Host.Add<Tode_Armo>();
@@ -292,7 +292,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J16_four_shots_at_a_wall_box_drop_a_Box_at_loc2_after_11_s()
+    public void four_shots_at_a_wall_box_drop_a_Box_at_loc2_after_11_s()
     {
         Level();
         jabe_dar wall = Host.Add<jabe_dar>();
@@ -308,7 +308,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J16_each_car_part_picked_up_plays_the_next_part_and_the_third_opens_the_exit()
+    public void each_car_part_picked_up_plays_the_next_part_and_the_third_opens_the_exit()
     {
         Level();
         Car_Parts car = Host.Add<Car_Parts>();
@@ -332,7 +332,7 @@ public class WorldTests
     }
 
     [Fact]
-    public void J16_the_factory_button_makes_a_Box_or_a_Fire_by_Tedad_and_locks_for_45_s()
+    public void the_factory_button_makes_a_Box_or_a_Fire_by_Tedad_and_locks_for_45_s()
     {
         Level();
         Karkhane factory = Host.Add<Karkhane>();
