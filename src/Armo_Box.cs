@@ -75,14 +75,14 @@ public class Armo_Box : MonoBehaviour
                 break;
         }
         // This ends the InCutsean state that toch_Armo set before starting the coroutine.
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
     }
     public void toch_Armo()
     {
         // The crate only opens from InGame, so presses during the cutscene are ignored.
         if (_GameManager.VazBazi == GameState.InGame)
         {
-            _GameManager.GetState(GameState.InCutsean);
+            _GameManager.SetState(GameState.InCutsean);
             StartCoroutine("tochit");
 
         }

@@ -34,7 +34,7 @@ public class Assansoor_key : MonoBehaviour
         // The elevator button is hidden first so it cannot be pressed again during the ride.
         btn_Asansor.SetActive(false);
         btn_shot.SetActive(true);
-        _GameManager.GetState(GameState.InAnim);
+        _GameManager.SetState(GameState.InAnim);
         // If several flags are set, later blocks overwrite earlier ones. down_zero and up_zero
         // both set the same bools, and exactly one bool ends true.
         if(up){
@@ -59,7 +59,7 @@ public class Assansoor_key : MonoBehaviour
         }
         // Gameplay stays in InAnim for a fixed 11 seconds, whatever direction was chosen.
         yield return new WaitForSeconds(11);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
     }
     public void go (){
         StartCoroutine("going");

@@ -21,13 +21,13 @@ public class Camera_2 : MonoBehaviour
     /// then switches back and returns to InGame.
     /// </summary>
     public IEnumerator act(){
-        _GameManager.GetState(GameState.InCutsean);
+        _GameManager.SetState(GameState.InCutsean);
         Camera_One.SetActive(false);
         Camera_Two.SetActive(true);
         yield return new WaitForSeconds(Timer);
         Camera_One.SetActive(true);
         Camera_Two.SetActive(false);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
     }
 
     // Update is called once per frame

@@ -450,7 +450,7 @@ public class Cavans_Cods : MonoBehaviour
     public void Continue()
     {
         
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
 
     }
     public void LastCheck()

@@ -48,7 +48,7 @@ public class Cutsean_Box : MonoBehaviour
                         _player.Lefter=false;
             }
            
-            _GameManager.GetState(GameState.InCutsean);
+            _GameManager.SetState(GameState.InCutsean);
             if(delet){
             deleting.SetActive(false);
             }
@@ -93,7 +93,7 @@ public class Cutsean_Box : MonoBehaviour
         removing2.SetActive(true);
     }
        
-               _GameManager.GetState(GameState.InGame);
+               _GameManager.SetState(GameState.InGame);
                Toching = false;
                 // Destroying the object stops this coroutine, so a skip followed by the timer
                 // never restores things twice.
@@ -122,7 +122,7 @@ public class Cutsean_Box : MonoBehaviour
         removing2.SetActive(true);
     }
        
-               _GameManager.GetState(GameState.InGame);
+               _GameManager.SetState(GameState.InGame);
                Toching = false;
                 Destroy(this.gameObject);
      

@@ -20,7 +20,7 @@ public class Dast_Nevesht : MonoBehaviour
     void OnTriggerEnter2D(Collider2D other){
         if(other.tag=="Player"){
             Skip=true;
-            _GameManager.GetState(GameState.InCutsean);
+            _GameManager.SetState(GameState.InCutsean);
             Stric.SetActive(true);
             Time.timeScale=0;
         }
@@ -35,7 +35,7 @@ public class Dast_Nevesht : MonoBehaviour
             // trigger.
             if(addd==2){
             Time.timeScale=1;
-            _GameManager.GetState(GameState.InGame);
+            _GameManager.SetState(GameState.InGame);
             Stric.SetActive(false);
             Destroy(this.gameObject);
             }

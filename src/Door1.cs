@@ -25,7 +25,7 @@ public class Door1 : MonoBehaviour
         {
             if (_GameManager.VazBazi == GameState.InGame)
             {
-                _GameManager.GetState(GameState.InCutsean);
+                _GameManager.SetState(GameState.InCutsean);
                 StartCoroutine("Doorit");
                 
             }
@@ -48,7 +48,7 @@ public class Door1 : MonoBehaviour
             Door.Play("Door_open");
             Player.SetActive(true);
             Fake_Player.SetActive(false);
-            _GameManager.GetState(GameState.InGame);
+            _GameManager.SetState(GameState.InGame);
             // Hard_time selects the Hard_Time delay. Otherwise the door closes after Easy_time.
             if (Hard_time)
             {

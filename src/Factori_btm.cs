@@ -64,10 +64,10 @@ public class Factori_btm : MonoBehaviour
             // Karkhane.Update picks up Creat on its next frame.
             _karkhane.Creat = true;
             // The player is held in InAnim for 1.5 s while the button animation plays.
-            _GameManager.GetState(GameState.InAnim);
+            _GameManager.SetState(GameState.InAnim);
             player.Play("Btum_toch");
             yield return new WaitForSeconds(1.5f);
-            _GameManager.GetState(GameState.InGame);
+            _GameManager.SetState(GameState.InGame);
         }
     }
     // Update is called once per frame

@@ -45,7 +45,7 @@ public class GameManager : MonoBehaviour
     /// Setting state must go through this method so Refresh reapplies time scale, UI panels and
     /// volume.
     /// </summary>
-    public void GetState(GameState State)
+    public void SetState(GameState State)
     {
         VazBazi = State;
         Refresh();
@@ -85,12 +85,12 @@ public class GameManager : MonoBehaviour
      
 
         // Escape pauses only while in normal play; resuming must come from elsewhere through
-        // GetState.
+        // SetState.
         if (VazBazi == GameState.InGame)
         {
             if (Input.GetKeyDown(KeyCode.Escape))
             {
-                GetState(GameState.StopGame);
+                SetState(GameState.StopGame);
             }
         }
     }
@@ -106,7 +106,7 @@ public class GameManager : MonoBehaviour
     /// </summary>
     public IEnumerator menuu()
     {
-        GetState(GameState.InCutsean);
+        SetState(GameState.InCutsean);
         // InCutsean keeps timeScale, and the scaled waits below would never end from the pause
         // menu at 0.
         Time.timeScale = 1;

@@ -75,7 +75,7 @@ public class Gaz_Sabz : MonoBehaviour
         }
         if(Timer > 35f){
             Inter = false;
-            _GameManager.GetState(GameState.GameOver);
+            _GameManager.SetState(GameState.GameOver);
         }
         // The mask clears Inter every frame. Staying in the zone sets it while the mask is off, so
         // damage resumes once it comes off.

@@ -60,14 +60,14 @@ public class Help_Box : MonoBehaviour
                 PlayerPrefs.SetInt("Daro", PlayerPrefs.GetInt("Daro") + 3);
                 break;
         }
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
     }
     public void toch()
     {
         // The crate opens only from InGame, so repeat presses during the cutscene are ignored.
         if (_GameManager.VazBazi == GameState.InGame)
         {
-            _GameManager.GetState(GameState.InCutsean);
+            _GameManager.SetState(GameState.InCutsean);
             StartCoroutine("tochit");
 
         }

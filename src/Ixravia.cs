@@ -224,8 +224,8 @@ public class Ixravia : MonoBehaviour
     }
     public IEnumerator cut()
     {
-        _GameManager.GetState(GameState.InCutsean);
+        _GameManager.SetState(GameState.InCutsean);
         yield return new WaitForSeconds(2);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
     }
 }

@@ -40,12 +40,12 @@ public class Leh_Kon : MonoBehaviour
     /// </summary>
     public IEnumerator leh()
     {
-        _GameManager.GetState(GameState.InAnim);
+        _GameManager.SetState(GameState.InAnim);
         Player.Play("Toch");
         // The close animation starts 0.5 s after the player's touch animation.
         yield return new WaitForSeconds(0.5f);
         self.Play("Lehkon_close");
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
     }
     // Update is called once per frame
     void Update()

@@ -67,7 +67,7 @@ public class Life_Line : MonoBehaviour
             if (Life < 0)
             {
                 Life = 0;
-                _GameManager.GetState(GameState.GameOver);
+                _GameManager.SetState(GameState.GameOver);
                 galb_ax.SetActive(true);
                 Armo_ax.SetActive(false);
                 Separ_life.SetActive(false);
@@ -203,7 +203,7 @@ public class Life_Line : MonoBehaviour
 
             if (Life == 0)
             {
-                _GameManager.GetState(GameState.GameOver);
+                _GameManager.SetState(GameState.GameOver);
             }
             
 

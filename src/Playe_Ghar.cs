@@ -42,11 +42,11 @@ public class Playe_Ghar : MonoBehaviour
 
     public IEnumerator slowit()
     {
-        _GameManager.GetState(GameState.SlowGame);
+        _GameManager.SetState(GameState.SlowGame);
         _Camera.Tekon = true;
         Hadaf.Play("1");
         yield return new WaitForSeconds(0.5f);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
         Destroy(gameObject);
 
     }

@@ -27,7 +27,7 @@ public class Sendkey : MonoBehaviour
     /// afterward.
     /// </summary>
     public IEnumerator Get(){
-        _GameManager.GetState(GameState.InCutsean);
+        _GameManager.SetState(GameState.InCutsean);
         this.Ixravia.Play("Touh");
         yield return new WaitForSeconds(2f);
         // Reveals the first key and hides the touch prompt, then deactivates this object, which
@@ -35,33 +35,33 @@ public class Sendkey : MonoBehaviour
         _GetKey.Key1.SetActive(true);
         toch.SetActive(false);
         yield return new WaitForSeconds(1.5f);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
         this.gameObject.SetActive(false);
         
     }
 
       public IEnumerator sabz1(){
-         _GameManager.GetState(GameState.InCutsean);
+         _GameManager.SetState(GameState.InCutsean);
         this.Ixravia.Play("Touh");
         yield return new WaitForSeconds(2f);
         faal.SetActive(true);
         girfaal.SetActive(false);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
         
       }
       public IEnumerator Get2(){
-        _GameManager.GetState(GameState.InCutsean);
+        _GameManager.SetState(GameState.InCutsean);
         this.Ixravia.Play("Touh");
         yield return new WaitForSeconds(2f);
         _GetKey.Key2.SetActive(true);
         Dar.SetActive(true);
         Wall.SetActive(false);
         yield return new WaitForSeconds(1.5f);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
         this.gameObject.SetActive(false);
         }
         public IEnumerator Get3(){
-           _GameManager.GetState(GameState.InCutsean);
+           _GameManager.SetState(GameState.InCutsean);
         this.Ixravia.Play("Touh");
         yield return new WaitForSeconds(2f);
         // Toggles Cherag between on and off.
@@ -72,7 +72,7 @@ public class Sendkey : MonoBehaviour
             _GetKey.Cherag.SetActive(false);
         }
         yield return new WaitForSeconds(1.5f);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
         
 
         }
@@ -88,14 +88,14 @@ public class Sendkey : MonoBehaviour
                }
         }
          public IEnumerator Get5(){
-           _GameManager.GetState(GameState.InCutsean);
+           _GameManager.SetState(GameState.InCutsean);
         this.Ixravia.Play("Touh");
         yield return new WaitForSeconds(2f);
             _GetKey.Key2.SetActive(false);
             faal.SetActive(true);
         girfaal.SetActive(false);
         yield return new WaitForSeconds(1.5f);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
         this.gameObject.SetActive(false);
 
         }
@@ -104,14 +104,14 @@ public class Sendkey : MonoBehaviour
         /// Opens the door after the 3.5 s key animation, then clears the key and door objects.
         /// </summary>
         public IEnumerator Door(){
-         _GameManager.GetState(GameState.InCutsean);
+         _GameManager.SetState(GameState.InCutsean);
         this.Ixravia.Play("key");
         yield return new WaitForSeconds(3.5f);
         Wall.SetActive(false);
         Darb.Play("Darb");
         girfaal.SetActive(false);
         yield return new WaitForSeconds(1.5f);
-        _GameManager.GetState(GameState.InGame);
+        _GameManager.SetState(GameState.InGame);
         Key.SetActive(false);
         Dar.SetActive(false);
         girfaal.SetActive(false);

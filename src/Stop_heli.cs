@@ -31,7 +31,7 @@ public class Stop_heli : MonoBehaviour
     public void Continue()
     {
         Time.timeScale = 1;
-        _GameManager.GetState(GameState.InGame);        
+        _GameManager.SetState(GameState.InGame);        
         
         
         stop_screen.SetActive(false);
