@@ -19,7 +19,7 @@ public int addd;
     void Update()
     {
         
-        // Each player entry bumps addd. On the next frame one Seda is spawned at loc and addd is
+        // Each player entry bumps addd. In the same frame one Seda is spawned at loc and addd is
         // reset to 0.
         if(addd>=1){
             Instantiate(Seda,loc.position,Quaternion.identity);

@@ -14,8 +14,8 @@ public class Darbast : MonoBehaviour
     {
         if(other.gameObject.tag == "Tir_Lizer")
         {
-            // A laser hit sets the count to the threshold, so the collapse plays on the next
-            // frame.
+            // A laser hit sets the count to the threshold, so the collapse plays in this
+            // frame's Update.
             Add_shot = Teddad;
         }
         if (other.gameObject.tag == "Tir")

@@ -50,7 +50,7 @@ public class Power_Player : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Triggers only set Zart; the burst happens here on the next frame, and clearing it first
+        // Triggers only set Zart; the burst happens here in the same frame, and clearing it first
         // keeps it to one burst.
         if (Zart)
         {

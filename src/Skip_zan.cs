@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The skip control appears on the fourth click; addd stays at 2 afterwards.
+/// The skip control appears on the third click; addd stays at 2 afterwards.
 /// </summary>
 public class Skip_zan : MonoBehaviour
 {
